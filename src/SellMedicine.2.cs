@@ -1,0 +1,679 @@
+using CalmeVik.CSharp.Ctrl;
+using CalmeVik.GBMMS.CommonInfo;
+using CalmeVik.GBMMS.Ctrl;
+using CalmeVik.GBMMS.Facade;
+using CalmeVik.GBMMS.Model;
+using CalmeVik.GBMMS.Windows.POS.Print;
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace CalmeVik.GBMMS.Windows.POS
+{
+    public partial class SellMedicine : Form
+    {
+        #region 中药
+
+        /// <summary>
+        /// 清空会员
+        /// </summary>
+        private void ClearMember()
+        {
+            this.txtUserID.Text = "";
+            this.txtCardState.Text = "";
+            this.txtName.Text = "";
+
+            this.rdbWoman.Checked = false;
+            this.rdbMan.Checked = false;
+            // IsMember is reset here, so the next recompute switches back to non-member pricing
+            // and hides the point columns.
+            IsMember = false;
+
+            this.dtpBirthday.Value = "";
+            this.txtIdentity.Text = "";
+            this.nebFraction.Text = "";
+            this.nebCash.Text = "";
+            this.nebCurPay.Text = "";
+            this.nebAllCash.Text = "";
+            this.nebCurFraction.Text = "";
+            this.nebAllFraction.Text = "";
+            this.nebDiscount.Text = "";
+        }
+
+        /// <summary>
+        /// 保存中药消费
+        /// </summary>
+        private void SaveChsConsumption(string id)
+        {
+            Consumption cur = new Consumption();
+            cur.ID = id;
+            // Convert.ToInt16 throws when the dose count is over 32767. float.Parse throws if the
+            // cost or total box is empty, so ReChsCompute must have filled them.
+            cur.Amount = Convert.ToInt16(nudAmount.Value);
+            cur.Cost = float.Parse(nebChsCost.Text);
+            cur.PayDate = DateTime.Now.Date;
+            cur.RealPay = float.Parse(nebChsAllSum.Text);
+            cur.Worker = UserLogin.UserName;
+            cur.IsPrescribe = chkIsPrescribe.Checked;
+
+            sellMedicineFCD.InsertConsumption(cur);
+        }
+
+        /// <summary>
+        /// 是否存在相同的中药ID号
+        /// </summary>
+        /// <param name="id"></param>
+        private bool IsExistID(string id)
+        {
+            string tmpid;
+            foreach (DataGridViewRow r in dgvSellChsList.Rows)
+            {
+                // ChsMdcID must be non-null in every row, or ToString throws. A match selects that
+                // row so UpdateChsRow can increment its quantity.
+                tmpid = r.Cells["ChsMdcID"].Value.ToString();
+                if (id == tmpid)
+                {
+                    r.Cells[0].Selected = true;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 初始化中药列表
+        /// </summary>
+        public void InitChsGrid()
+        {
+            // The columns are cleared and rebuilt, so the ColumnChsSort call at the end is needed
+            // again to restore order, widths and visibility.
+            dgvSellChsList.Columns.Clear();
+            #region 新建列
+
+            //序号
+            DataGridViewTextBoxColumn col1 = new DataGridViewTextBoxColumn();
+            col1.HeaderText = "序号";
+            col1.DataPropertyName = "ID";
+            col1.Name = "ID";
+            col1.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col1);
+
+            //中药ID
+            DataGridViewTextBoxColumn col2 = new DataGridViewTextBoxColumn();
+            col2.HeaderText = "中药ID";
+            col2.DataPropertyName = "ChsMdcID";
+            col2.Name = "ChsMdcID";
+            col2.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col2);
+
+            //中药名称
+            DataGridViewTextBoxColumn col3 = new DataGridViewTextBoxColumn();
+            col3.HeaderText = "中药名称";
+            col3.DataPropertyName = "Name";
+            col3.Name = "Name";
+            col3.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col3);
+
+            //产地
+            DataGridViewTextBoxColumn col4 = new DataGridViewTextBoxColumn();
+            col4.HeaderText = "产地";
+            col4.DataPropertyName = "ProductionArea";
+            col4.Name = "ProductionArea";
+            col4.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col4);
+
+            //规格
+            DataGridViewTextBoxColumn col0 = new DataGridViewTextBoxColumn();
+            col0.HeaderText = "规格";
+            col0.DataPropertyName = "Standards";
+            col0.Name = "Standards";
+            col0.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col0);
+
+            //单位
+            DataGridViewTextBoxColumn col5 = new DataGridViewTextBoxColumn();
+            col5.HeaderText = "单位";
+            col5.DataPropertyName = "Unit";
+            col5.Name = "Unit";
+            col5.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col5);
+
+            //价格代码
+            DataGridViewTextBoxColumn col6 = new DataGridViewTextBoxColumn();
+            col6.HeaderText = "价格代码";
+            col6.DataPropertyName = "PriceCode";
+            col6.Name = "PriceCode";
+            col6.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col6);
+
+            //单位代码
+            DataGridViewTextBoxColumn col7 = new DataGridViewTextBoxColumn();
+            col7.HeaderText = "单位代码";
+            col7.DataPropertyName = "UnitCode";
+            col7.Name = "UnitCode";
+            col7.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col7);
+
+            //进价
+            NumEditDataGridViewColumn col8 = new NumEditDataGridViewColumn();
+            col8.HeaderText = "进价";
+            col8.DataPropertyName = "InPrice";
+            col8.Name = "InPrice";
+            col8.DecimalLength = 4;
+            col8.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col8);
+
+            //零售价
+            NumEditDataGridViewColumn col9 = new NumEditDataGridViewColumn();
+            col9.HeaderText = "单价";
+            col9.DataPropertyName = "OutPrice";
+            col9.Name = "OutPrice";
+            col9.SortMode = DataGridViewColumnSortMode.NotSortable;
+            col9.DecimalLength = 4;
+            this.dgvSellChsList.Columns.Add(col9);
+
+            //原单价
+            NumEditDataGridViewColumn col10 = new NumEditDataGridViewColumn();
+            col10.HeaderText = "原单价";
+            col10.DataPropertyName = "Price";
+            col10.Name = "Price";
+            col10.SortMode = DataGridViewColumnSortMode.NotSortable;
+            col10.DecimalLength = 4;
+            this.dgvSellChsList.Columns.Add(col10);
+
+            //当前库存
+            NumEditDataGridViewColumn col11 = new NumEditDataGridViewColumn();
+            col11.HeaderText = "当前库存";
+            col11.DataPropertyName = "Count";
+            col11.Name = "Count";
+            col11.DecimalLength = 0;
+            col11.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col11);
+
+            //数量
+            NumEditDataGridViewColumn col12 = new NumEditDataGridViewColumn();
+            col12.HeaderText = "数量";
+            col12.DataPropertyName = "SellCount";
+            col12.Name = "SellCount";
+            col12.DecimalLength = 0;
+            col12.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col12);
+
+            //剂量
+            NumEditDataGridViewColumn col13 = new NumEditDataGridViewColumn();
+            col13.HeaderText = "剂量";
+            col13.DataPropertyName = "Amount";
+            col13.Name = "Amount";
+            col13.DecimalLength = 0;
+            col13.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col13);
+
+            //折扣
+            NumEditDataGridViewColumn col14 = new NumEditDataGridViewColumn();
+            col14.HeaderText = "折扣";
+            col14.DataPropertyName = "Discount";
+            col14.Name = "Discount";
+            col14.DecimalLength = 2;
+            col14.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col14);
+
+            //大众折扣
+            NumEditDataGridViewColumn col15 = new NumEditDataGridViewColumn();
+            col15.HeaderText = "大众折扣";
+            col15.DataPropertyName = "PeopleDiscount";
+            col15.Name = "PeopleDiscount";
+            col15.DecimalLength = 2;
+            col15.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col15);
+
+            //积分基数
+            NumEditDataGridViewColumn col17 = new NumEditDataGridViewColumn();
+            col17.HeaderText = "积分基数";
+            col17.DataPropertyName = "FractionBase";
+            col17.Name = "FractionBase";
+            col17.DecimalLength = 0;
+            col17.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col17);
+
+            //积分
+            NumEditDataGridViewColumn col16 = new NumEditDataGridViewColumn();
+            col16.HeaderText = "积分";
+            col16.DataPropertyName = "Fraction";
+            col16.Name = "Fraction";
+            col16.DecimalLength = 0;
+            col16.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col16);
+
+            //金额
+            NumEditDataGridViewColumn col18 = new NumEditDataGridViewColumn();
+            col18.HeaderText = "金额";
+            col18.DataPropertyName = "SUM";
+            col18.Name = "SUM";
+            col18.DecimalLength = 4;
+            col18.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col18);
+
+            //成本
+            NumEditDataGridViewColumn col19 = new NumEditDataGridViewColumn();
+            col19.HeaderText = "成本";
+            col19.DataPropertyName = "Cost";
+            col19.Name = "Cost";
+            col19.DecimalLength = 4;
+            col19.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col19);
+
+            //是否积分
+            DataGridViewTextBoxColumn col20 = new DataGridViewTextBoxColumn();
+            col20.HeaderText = "是否积分";
+            col20.DataPropertyName = "IsFraction";
+            col20.Name = "IsFraction";
+            col20.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col20);
+
+            //会员折扣
+            DataGridViewTextBoxColumn col21 = new DataGridViewTextBoxColumn();
+            col21.HeaderText = "会员折扣";
+            col21.DataPropertyName = "IsDiscount";
+            col21.Name = "IsDiscount";
+            col21.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col21);
+
+            //入库时间
+            DataGridViewTextBoxColumn col22 = new DataGridViewTextBoxColumn();
+            col22.HeaderText = "入库时间";
+            col22.DataPropertyName = "InStorageDate";
+            col22.Name = "InStorageDate";
+            col22.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(col22);
+
+            #endregion
+            // This must come after every column is added, because ColumnChsSort looks columns up
+            // by name.
+            ColumnChsSort(); //设置列的属性
+        }
+
+        /// <summary>
+        /// 设置列的显示顺序
+        /// </summary>
+        private void ColumnChsSort()
+        {
+            dgvSellChsList.Columns["ID"].DisplayIndex = 0; //序号
+            dgvSellChsList.Columns["Name"].DisplayIndex = 1; //品名
+            dgvSellChsList.Columns["ChsMdcID"].DisplayIndex = 2; //编码
+
+            dgvSellChsList.Columns["Standards"].DisplayIndex = 3; //规格
+            dgvSellChsList.Columns["InPrice"].DisplayIndex = 4; //进价
+            dgvSellChsList.Columns["OutPrice"].DisplayIndex = 5; //单价
+            dgvSellChsList.Columns["Unit"].DisplayIndex = 6; //单位
+            dgvSellChsList.Columns["Count"].DisplayIndex = 7; //当前库存
+            dgvSellChsList.Columns["SellCount"].DisplayIndex = 8; //数量
+            dgvSellChsList.Columns["Discount"].DisplayIndex = 9; //折扣
+            dgvSellChsList.Columns["Amount"].DisplayIndex = 10; //剂量
+            dgvSellChsList.Columns["SUM"].DisplayIndex = 11; //金额
+            dgvSellChsList.Columns["ProductionArea"].DisplayIndex = 12; //产地
+            dgvSellChsList.Columns["Cost"].DisplayIndex = 13; //成本
+            dgvSellChsList.Columns["UnitCode"].DisplayIndex = 14; //单位代码
+            dgvSellChsList.Columns["Fraction"].DisplayIndex = 15; //积分
+            dgvSellChsList.Columns["PeopleDiscount"].DisplayIndex = 16; //大众折扣
+            dgvSellChsList.Columns["FractionBase"].DisplayIndex = 17; //积分基数
+            dgvSellChsList.Columns["IsFraction"].DisplayIndex = 18; //可积分
+            dgvSellChsList.Columns["IsDiscount"].DisplayIndex = 19; //可折扣
+
+            dgvSellChsList.Columns["ID"].Width = 40;
+            dgvSellChsList.Columns["Name"].Width = 120;
+            dgvSellChsList.Columns["Standards"].Width = 80;
+            dgvSellChsList.Columns["Unit"].Width = 40;
+            dgvSellChsList.Columns["Discount"].Width = 40;
+            dgvSellChsList.Columns["OutPrice"].Width = 60;
+            dgvSellChsList.Columns["InPrice"].Width = 60;
+            dgvSellChsList.Columns["SellCount"].Width = 40;
+            dgvSellChsList.Columns["Cost"].Width = 70;
+            dgvSellChsList.Columns["SUM"].Width = 70;
+            dgvSellChsList.Columns["Amount"].Width = 40;
+            dgvSellChsList.Columns["PeopleDiscount"].Width = 50;
+            dgvSellChsList.Columns["FractionBase"].Width = 60;
+            dgvSellChsList.Columns["Fraction"].Width = 50;
+            dgvSellChsList.Columns["IsFraction"].Width = 50;
+            dgvSellChsList.Columns["IsDiscount"].Width = 50;
+            dgvSellChsList.RowHeadersWidth = 25;
+
+            //不显示
+            dgvSellChsList.Columns["Price"].Visible = false;
+            dgvSellChsList.Columns["PriceCode"].Visible = false;
+            dgvSellChsList.Columns["ChsMdcID"].Visible = false;
+            dgvSellChsList.Columns["UnitCode"].Visible = false;
+            dgvSellChsList.Columns["Count"].Visible = false;
+            dgvSellChsList.Columns["ProductionArea"].Visible = false;
+            dgvSellChsList.Columns["InStorageDate"].Visible = false;
+            dgvSellChsList.Columns["InPrice"].Visible = false;
+            dgvSellChsList.Columns["Cost"].Visible = false;
+            dgvSellChsList.Columns["PeopleDiscount"].Visible = false;
+            dgvSellChsList.Columns["FractionBase"].Visible = false;
+            dgvSellChsList.Columns["Fraction"].Visible = false;
+            dgvSellChsList.Columns["IsFraction"].Visible = false;
+            dgvSellChsList.Columns["IsDiscount"].Visible = false;
+        }
+
+        /// <summary>
+        /// 查找中药
+        /// </summary>
+        private bool FindChsMdcID(string chsMdcID)
+        {
+            DataTable dt = sellMedicineFCD.GetSellMdcChsRoom(chsMdcID);
+            if (dt.Rows.Count > 0)
+            {
+                // IsUnSell must hold "True" or "False". Any other value, including empty, makes
+                // bool.Parse throw.
+                bool isUnSell = bool.Parse(dt.Rows[0]["IsUnSell"].ToString());
+                if (isUnSell)
+                {
+                    MessageBox.Show("该中药已经停售！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
+                }
+                float curprice = 0;
+                // An empty OutPrice counts as 0 and is rejected as unpriced, the same as an
+                // explicit zero.
+                if (dt.Rows[0]["OutPrice"].ToString() != "")
+                {
+                    curprice = float.Parse(dt.Rows[0]["OutPrice"].ToString());
+                }
+                if (curprice == 0)
+                {
+                    MessageBox.Show("未定价！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
+                }
+                if (IsExistID(chsMdcID))
+                {
+                    UpdateChsRow();
+                }
+                else
+                {
+                    // A new line starts with a quantity of 10. A repeat scan of the same code adds
+                    // 1 to the existing line.
+                    txtSellCount.Text = "10";
+                    AddChsRow(dt.Rows[0]);
+                }
+                try
+                {
+                    // The unit price is only sent to the serial port when PoleDisplayer is false.
+                    // Serial failures are swallowed, and the lookup still counts as a success.
+                    if (!POSConfig.PoleDisplayer)
+                    {
+                        SerialPortOutput.UnitPrice(curprice.ToString("0.00"));
+                    }
+                }
+                catch
+                {
+                    return true;
+                }
+            }
+            else
+            {
+                MessageBox.Show("未找到该ID的药品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 重新中药计算
+        /// </summary>
+        private void ReChsCompute()
+        {
+            foreach (DataGridViewRow row in this.dgvSellChsList.Rows)
+            {
+                // Sequence numbers are renumbered from 1 in grid order on every recompute, so they
+                // stay continuous after rows are removed.
+                int i = this.dgvSellChsList.Rows.IndexOf(row) + 1;
+                row.Cells["ID"].Value = i;
+                ComputeChsRow(row);
+            }
+
+            ticketMdcChsData = new PrintBase.TicketData();
+            ticketMdcChsData.ConsumptionID = lblChsConsumptionID.Text;
+            ticketMdcChsData.Data = dgvSellChsList;
+            // The float total goes through decimal before rounding to 2 places, so the displayed
+            // total and the ticket total are the same string.
+            ticketMdcChsData.Sum = Math.Round((decimal)(float)CommonFCD.GetSum(dgvSellChsList), 2).ToString("0.00");
+            nebChsAllSum.Text = ticketMdcChsData.Sum;
+            nebChsCost.Text = CommonFCD.GetCost(dgvSellChsList).ToString();
+
+            if (IsMember)
+            {
+                ticketMdcChsData.Fraction = CommonFCD.GetFraction(dgvSellChsList).ToString();
+                // The member totals combine this herb list with the regular medicine ticket. This
+                // needs ticketMdcData to have been filled with a numeric Sum and Fraction before
+                // this runs, or the parse throws.
+                float laster = float.Parse(nebChsAllSum.Text) + float.Parse(ticketMdcData.Sum);
+                nebCurPay.Text = laster.ToString("0.00");
+                float fraster = float.Parse(ticketMdcChsData.Fraction) + float.Parse(ticketMdcData.Fraction);
+                nebCurFraction.Text = fraster.ToString("0.00");
+                // The remaining balance is the stored cash minus this visit's combined payment.
+                // Total points are the stored points plus the points earned this visit.
+                nebAllCash.Text = Convert.ToString(float.Parse(nebCash.Text) - float.Parse(nebCurPay.Text));
+                nebAllFraction.Text = Convert.ToString(float.Parse(nebFraction.Text) + float.Parse(nebCurFraction.Text));
+                dgvSellChsList.Columns["Fraction"].Visible = true;
+                dgvSellChsList.Columns["FractionBase"].Visible = true;
+            }
+            else
+            {
+                dgvSellChsList.Columns["Fraction"].Visible = false;
+                dgvSellChsList.Columns["FractionBase"].Visible = false;
+            }
+            // The selection handler is called directly with null arguments, so it must not use
+            // sender or e.
+            this.dgvSellChsList_SelectionChanged(null, null);
+        }
+
+        /// <summary>
+        /// 设置剂量
+        /// </summary>
+        private void SetAmount()
+        {
+            foreach (DataGridViewRow row in this.dgvSellChsList.Rows)
+            {
+                // The dose count applies to the whole prescription, so every row gets the same
+                // value.
+                row.Cells["Amount"].Value = nudAmount.Value;
+                float rcount = float.Parse(row.Cells["Count"].Value.ToString());
+                float count = float.Parse(row.Cells["SellCount"].Value.ToString());
+                // The stock check compares the stock on hand with quantity × doses. It only warns,
+                // and the new dose count is still applied to every row.
+                if (rcount < count * Convert.ToSingle(nudAmount.Value))
+                {
+                    MessageBox.Show(String.Format("［{0}］库存不足！", row.Cells["Name"].Value.ToString()), "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 中药行更新
+        /// </summary>
+        /// <param name="curRow"></param>
+        private void ComputeChsRow(DataGridViewRow curRow)
+        {
+            //零售价
+            float outprice = 0;
+            // When OutPrice is empty, outprice stays 0, so the line amount comes out as 0.
+            if (curRow.Cells["OutPrice"].Value.ToString() != "")
+            {
+                // For a prescription sale, OutPrice is rebuilt from the original Price times the
+                // SysDispositionFCD.MdcChsDoctor factor. Because it always starts from Price,
+                // recomputing the row many times does not compound the factor. When the box is
+                // unchecked, OutPrice goes back to Price.
+                if (chkIsPrescribe.Checked)
+                {
+                    outprice = float.Parse(curRow.Cells["Price"].Value.ToString());
+                    outprice *= SysDispositionFCD.MdcChsDoctor;
+                    curRow.Cells["OutPrice"].Value = outprice;
+                }
+                else
+                {
+                    curRow.Cells["OutPrice"].Value = curRow.Cells["Price"].Value;
+                    outprice = float.Parse(curRow.Cells["OutPrice"].Value.ToString());
+                }
+            }
+            //进货价
+            float inprice = 0;
+            if (curRow.Cells["InPrice"].Value.ToString() != "")
+            {
+                inprice = float.Parse(curRow.Cells["InPrice"].Value.ToString());
+            }
+            //数量
+            float count = 0;
+            if (curRow.Cells["SellCount"].Value.ToString() != "")
+            {
+                count = float.Parse(curRow.Cells["SellCount"].Value.ToString());
+            }
+            if (IsMember)
+            {
+                //会员折扣
+                if (bool.Parse(curRow.Cells["IsDiscount"].Value.ToString()))
+                {
+                    // For a member, a "0" member discount is turned into "100" (full price) rather
+                    // than zeroing the amount. Items that allow no member discount fall back to
+                    // PeopleDiscount.
+                    if (nebDiscount.Text == "0")
+                    {
+                        curRow.Cells["Discount"].Value = "100";
+                    }
+                    else
+                    {
+                        curRow.Cells["Discount"].Value = nebDiscount.Text;
+                    }
+                }
+                else if (curRow.Cells["PeopleDiscount"].Value.ToString() == "0" | curRow.Cells["PeopleDiscount"].Value.ToString() == "")
+                {
+                    curRow.Cells["Discount"].Value = "100";
+                }
+                else
+                {
+                    curRow.Cells["Discount"].Value = curRow.Cells["PeopleDiscount"].Value;
+                }
+                //积分基数
+                if (bool.Parse(curRow.Cells["IsFraction"].Value.ToString()) && curRow.Cells["FractionBase"].Value.ToString() == "")
+                {
+                    curRow.Cells["FractionBase"].Value = "0";
+                }
+            }
+            else
+            {
+                // A non-member always gets PeopleDiscount. AddChsRow has already turned an empty
+                // or "0" value into "100".
+                curRow.Cells["Discount"].Value = curRow.Cells["PeopleDiscount"].Value;
+            }
+            //折扣
+            float discount = float.Parse(curRow.Cells["Discount"].Value.ToString()) / 100;
+            //剂量
+            int amount = int.Parse(curRow.Cells["Amount"].Value.ToString());
+            //金额
+            float sum = outprice * count * discount * amount;
+            curRow.Cells["SUM"].Value = sum;
+
+            //成本
+            curRow.Cells["Cost"].Value = inprice * count * amount;
+
+            //可积分
+            if (bool.Parse(curRow.Cells["IsFraction"].Value.ToString()))
+            {
+                float FractionBase = 0;
+                if (curRow.Cells["FractionBase"].Value != null)
+                {
+                    FractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
+                }
+                if (FractionBase.ToString("0.00") != "0.00")
+                {
+                    // Fraction is the line amount divided by FractionBase, truncated toward zero.
+                    // Example: a SUM of 57.5 with a base of 10 gives 5 points. When the base
+                    // formats to "0.00", Fraction is left as it was, so that division by zero is
+                    // skipped.
+                    curRow.Cells["Fraction"].Value = Math.Truncate(Convert.ToDecimal(float.Parse(curRow.Cells["SUM"].Value.ToString()) / FractionBase));
+                }
+            }
+            else
+            {
+                curRow.Cells["Fraction"].Value = 0;
+            }
+        }
+
+        /// <summary>
+        /// 更新中药的行
+        /// </summary>
+        private void UpdateChsRow()
+        {
+            // This assumes the row IsExistID just selected is the one in SelectedRows[0]. It
+            // throws when no row is selected.
+            float i = float.Parse(dgvSellChsList.SelectedRows[0].Cells["SellCount"].Value.ToString());
+            i += 1;
+            txtSellCount.Text = i.ToString(); //数量加1
+            dgvSellChsList.SelectedRows[0].Cells["SellCount"].Value = i;
+            ComputeChsRow(dgvSellChsList.SelectedRows[0]);
+
+        }
+
+        /// <summary>
+        /// 增加中药行
+        /// </summary>
+        /// <param name="curRow"></param>
+        private void AddChsRow(DataRow curRow)
+        {
+            int j = dgvSellChsList.RowCount;
+            // Growing RowCount adds an empty row at index j. Cells are filled by column name, so
+            // InitChsGrid must have created every column.
+            this.dgvSellChsList.RowCount += 1;
+            this.dgvSellChsList.Rows[j].Cells["ID"].Value = this.dgvSellChsList.RowCount;
+            this.dgvSellChsList.Rows[j].Cells["ChsMdcID"].Value = curRow["ID"];
+            this.dgvSellChsList.Rows[j].Cells["Name"].Value = curRow["Name"];
+            this.dgvSellChsList.Rows[j].Cells["Standards"].Value = curRow["Standards"];
+            this.dgvSellChsList.Rows[j].Cells["Unit"].Value = curRow["Unit"];
+            this.dgvSellChsList.Rows[j].Cells["InPrice"].Value = curRow["InPrice"];
+            this.dgvSellChsList.Rows[j].Cells["OutPrice"].Value = curRow["OutPrice"];
+            // Price keeps the catalogue OutPrice, so ComputeChsRow can rebuild OutPrice whenever
+            // the prescription checkbox is toggled.
+            this.dgvSellChsList.Rows[j].Cells["Price"].Value = curRow["OutPrice"];
+            this.dgvSellChsList.Rows[j].Cells["Count"].Value = curRow["Count"];
+            this.dgvSellChsList.Rows[j].Cells["SellCount"].Value = txtSellCount.Text;
+            this.dgvSellChsList.Rows[j].Cells["Amount"].Value = nudAmount.Value.ToString();
+            this.dgvSellChsList.Rows[j].Cells["ProductionArea"].Value = curRow["ProductionArea"];
+            this.dgvSellChsList.Rows[j].Cells["UnitCode"].Value = curRow["UnitCode"];
+            this.dgvSellChsList.Rows[j].Cells["IsDiscount"].Value = curRow["IsDiscount"];
+            this.dgvSellChsList.Rows[j].Cells["IsFraction"].Value = curRow["IsFraction"];
+            this.dgvSellChsList.Rows[j].Cells["FractionBase"].Value = curRow["FractionBase"];
+            this.dgvSellChsList.Rows[j].Cells["InStorageDate"].Value = curRow["InStorageDate"];
+            this.dgvSellChsList.Rows[j].Cells["PriceCode"].Value = curRow["PriceCode"];
+            // A catalogue discount that is empty or "0" means no discount, which is stored as 100
+            // percent.
+            if (curRow["Discount"].ToString() == "" | curRow["Discount"].ToString() == "0")
+            {
+                this.dgvSellChsList.Rows[j].Cells["PeopleDiscount"].Value = "100";
+            }
+            else
+            {
+                this.dgvSellChsList.Rows[j].Cells["PeopleDiscount"].Value = curRow["Discount"];
+            }
+            // This reads SelectedRows[0], which is the previously selected row, not the row just
+            // added. Selection moves to the new row only at the end of this method.
+            if (dgvSellChsList.SelectedRows[0].Cells["ProductionArea"].Value != null)
+            {
+                txtProductionFactory.Text = dgvSellChsList.SelectedRows[0].Cells["ProductionArea"].Value.ToString();
+            }
+            // The new row is computed with ComputeRow, not ComputeChsRow, so its amounts are only
+            // in the herb form once ReChsCompute runs.
+            ComputeRow(dgvSellChsList.Rows[j]);
+            dgvSellChsList.Rows[j].Cells[0].Selected = true;
+        }
+
+        #endregion
+
+        /// <summary>
+        /// 初始化程序
+        /// </summary>
+        private void SellMedicine_Load(object sender, EventArgs e)
+        {
+            ColumnSort(); //设置药品列的属性
+            // This indexes the herb columns by name, so InitChsGrid has to run before the form
+            // loads.
+            ColumnChsSort(); //设置中药列的属性
+        }
+    }
+}
