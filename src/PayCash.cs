@@ -354,7 +354,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <param name="small">找零金额</param>
 		private void GiveSmall(string small)
 		{
-			CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\GiveSmall .wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+			CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\GiveSmall.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
 			System.Threading.Thread.Sleep(1300);
 			this.SoundPrice(small);
 		}

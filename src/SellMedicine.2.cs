@@ -1,5 +1,4 @@
 using CalmeVik.CSharp.Ctrl;
-using CalmeVik.GBMMS.CommonInfo;
 using CalmeVik.GBMMS.Ctrl;
 using CalmeVik.GBMMS.Facade;
 using CalmeVik.GBMMS.Model;

@@ -5,9 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CalmeVik.GBMMS.Facade;
-using CalmeVik.GBMMS.Facade.MedicineManage;
 using CalmeVik.GBMMS.Facade.POS;
-using CalmeVik.GBMMS.Facade.SysDispos;
 using CalmeVik.GBMMS.Windows.POS.Properties; 
 
 namespace CalmeVik.GBMMS.Windows.POS

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using CalmeVik.GBMMS.Chs.Facade;
 using CalmeVik.GBMMS.Common;
 using CalmeVik.GBMMS.Facade;
 using CalmeVik.GBMMS.Facade.SqlHelper;
@@ -13,8 +12,6 @@ using CalmeVik.GBMMS.Windows.Login;
 using CalmeVik.GBMMS.Windows.POS.PrintBase;
 using CalmeVik.GBMMS.Windows.POS.Print;
 using CalmeVik.GBMMS.Windows.POS;
-using CalmeVik.GBMMS.Windows.Report;
-using CalmeVik.GBMMS.Windows.Report.PosReport;
 using CalmeVik.CSharp.Ctrl;
 using System.Collections.Generic;
 

@@ -3,8 +3,6 @@ using CalmeVik.GBMMS.Common;
 using CalmeVik.GBMMS.Model;
 using CalmeVik.GBMMS.CtrlExtender;
 using CalmeVik.GBMMS.Facade;
-using CalmeVik.GBMMS.Report;
-using CalmeVik.GBMMS.Windows.ReportFind;
 using CalmeVik.GBMMS.Windows.POS.Properties;
 
 namespace CalmeVik.GBMMS.Windows.POS

@@ -2,13 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CalmeVik.GBMMS.Facade;
-using CalmeVik.GBMMS.DBConstant;
 using CalmeVik.CSharp.Ctrl;
 using CalmeVik.GBMMS.Windows.POS.Print;
 using CalmeVik.GBMMS.Windows.POS.PrintBase;
 using CalmeVik.GBMMS.Model;
-using CalmeVik.CSharp.Common;
-using CalmeVik.GBMMS.Print;
 using CalmeVik.GBMMS.Windows.CommonCtrl;
 using System.Media;
 
