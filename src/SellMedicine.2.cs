@@ -72,7 +72,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                 tmpid = r.Cells["ChsMdcID"].Value.ToString();
                 if (id == tmpid)
                 {
-                    r.Cells[0].Selected = true;
+                    dgvSellChsList.CurrentCell = r.Cells[0];
                     return true;
                 }
             }
@@ -659,7 +659,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             // The new row is computed with ComputeRow, not ComputeChsRow, so its amounts are only
             // in the herb form once ReChsCompute runs.
             ComputeRow(dgvSellChsList.Rows[j]);
-            dgvSellChsList.Rows[j].Cells[0].Selected = true;
+            dgvSellChsList.CurrentCell = dgvSellChsList.Rows[j].Cells[0];
         }
 
         #endregion

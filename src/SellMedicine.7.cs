@@ -73,8 +73,6 @@ namespace CalmeVik.GBMMS.Windows.POS
             InitChsGrid();
             HandleRowsRemoved(true);
             FormClosed += delegate { HandleRowsRemoved(false); };
-            dgvSellList.CellStateChanged += SelectCellRow;
-            dgvSellChsList.CellStateChanged += SelectCellRow;
             SellMedicineInit();
         }
 
@@ -89,18 +87,6 @@ namespace CalmeVik.GBMMS.Windows.POS
             {
                 dgvSellList.RowsRemoved += dgvSellList_RowsRemoved;
                 dgvSellChsList.RowsRemoved += dgvSellChsList_RowsRemoved;
-            }
-        }
-
-        /// <summary>
-        /// 选中单元格时把它设为当前单元格，从而只选中它所在的行（Mono 整行选择时设置单元格的 Selected 不选中该行）
-        /// </summary>
-        private void SelectCellRow(object sender, DataGridViewCellStateChangedEventArgs e)
-        {
-            DataGridView grid = (DataGridView)sender;
-            if (e.StateChanged == DataGridViewElementStates.Selected && e.Cell.Selected && grid.CurrentCell != e.Cell)
-            {
-                grid.CurrentCell = e.Cell;
             }
         }
 

@@ -881,7 +881,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             this.chkIsPrescribe.TabIndex = 6;
             this.chkIsPrescribe.Text = "处方";
             this.chkIsPrescribe.UseVisualStyleBackColor = true;
-            this.chkIsPrescribe.CheckStateChanged += new System.EventHandler(this.chkIsPrescribe_CheckStateChanged);
+            this.chkIsPrescribe.CheckedChanged += new System.EventHandler(this.chkIsPrescribe_CheckStateChanged);
             // 
             // dgvSellChsList
             // 

@@ -259,7 +259,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                 {
                     // UpdateRow works on SelectedRows[0], so the matching row is selected here
                     // before true is returned. Only the first match is selected.
-                    dr.Cells[0].Selected = true;
+                    dgvSellList.CurrentCell = dr.Cells[0];
                     return true;
                 }
             }
@@ -318,7 +318,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             // The row is priced immediately, so SUM, Cost and Fraction are never left empty for a
             // new row.
             ComputeRow(dgvSellList.Rows[i]);
-            dgvSellList.Rows[i].Cells[0].Selected = true;
+            dgvSellList.CurrentCell = dgvSellList.Rows[i].Cells[0];
         }
         #endregion
 

@@ -98,7 +98,7 @@ namespace CalmeVik.GBMMS.Facade.POS
         /// </summary>
         public void UpdateMemberCard(string id, float fraction, float cardPay)
         {
-            DbHelper.Execute("UPDATE MemberCard SET Fraction = @fraction, Cash = Cash - @pay WHERE ID = @id", "@fraction", fraction, "@pay", cardPay, "@id", id);
+            DbHelper.Execute("UPDATE MemberCard SET Fraction = @fraction, Cash = Cash - @pay WHERE ID = @id", "@fraction", fraction, "@pay", Money(cardPay), "@id", id);
         }
         #endregion
 
@@ -133,8 +133,8 @@ namespace CalmeVik.GBMMS.Facade.POS
         public void InsertConsumption(Consumption consumption)
         {
             DbHelper.Execute("INSERT INTO Consumption (ID, Amount, Cost, PayDate, RealPay, Worker, IsPrescribe) VALUES (@id, @amount, @cost, @date, @pay, @worker, @prescribe)",
-                "@id", consumption.ID, "@amount", consumption.Amount, "@cost", consumption.Cost, "@date", consumption.PayDate.ToString("yyyy-MM-dd"),
-                "@pay", consumption.RealPay, "@worker", consumption.Worker, "@prescribe", consumption.IsPrescribe.ToString());
+                "@id", consumption.ID, "@amount", consumption.Amount, "@cost", Money(consumption.Cost), "@date", consumption.PayDate.ToString("yyyy-MM-dd"),
+                "@pay", Money(consumption.RealPay), "@worker", consumption.Worker, "@prescribe", consumption.IsPrescribe.ToString());
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace CalmeVik.GBMMS.Facade.POS
         public void InsertConsumptionDetail(string consumptionID, string itemID, string name, float sellCount, int amount, float outPrice, float discount, float sum, float cost)
         {
             DbHelper.Execute("INSERT INTO ConsumptionDetail (ConsumptionID, ItemID, Name, SellCount, Amount, OutPrice, Discount, Sum, Cost) VALUES (@id, @item, @name, @count, @amount, @price, @discount, @sum, @cost)",
-                "@id", consumptionID, "@item", itemID, "@name", name, "@count", sellCount, "@amount", amount, "@price", outPrice, "@discount", discount, "@sum", sum, "@cost", cost);
+                "@id", consumptionID, "@item", itemID, "@name", name, "@count", sellCount, "@amount", amount, "@price", Money(outPrice), "@discount", Money(discount), "@sum", Money(sum), "@cost", Money(cost));
         }
 
         /// <summary>
@@ -185,6 +185,14 @@ namespace CalmeVik.GBMMS.Facade.POS
             return ToBinds(DbHelper.Query("SELECT ID, Name FROM Guide ORDER BY ID"));
         }
         #endregion
+
+        /// <summary>
+        /// 金额按 float 的有效位保存（避免 34.8 存成 34.7999992）
+        /// </summary>
+        private static double Money(float value)
+        {
+            return (double)(decimal)value;
+        }
 
         private static Bind[] ToBinds(DataTable table)
         {

@@ -148,7 +148,6 @@ namespace POS.Tests
             {
                 using (new ModalWatcher())
                 {
-                    //a member's lists recompute while the disposed grid drops its columns, so empty them first
                     Ui.Call(form, "Clear");
                     Ui.Call(form, "ClearChs");
                     form.Dispose();
