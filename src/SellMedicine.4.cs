@@ -389,7 +389,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <param name="e">参数。</param>
         private void cboChsCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\'')
+            if (e.KeyChar == '\'' || e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 return;
@@ -404,7 +404,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <param name="e">参数。</param>
         private void txtChsCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\'')
+            if (e.KeyChar == '\'' || e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 return;
