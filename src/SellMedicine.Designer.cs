@@ -839,7 +839,6 @@ namespace CalmeVik.GBMMS.Windows.POS
             this.nudAmount.Name = "nudAmount";
             this.nudAmount.Size = new System.Drawing.Size(50, 21);
             this.nudAmount.TabIndex = 3;
-            this.nudAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudAmount.Value = new decimal(new int[] {
             1,
             0,
