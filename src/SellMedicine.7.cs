@@ -194,8 +194,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                 }
             }
 
-            DbHelper.BeginTransaction();
-            try
+            DbHelper.InTransaction(delegate
             {
                 if (payMdc)
                 {
@@ -211,13 +210,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                 {
                     sellMedicineFCD.UpdateMemberCard(txtUserID.Text, float.Parse(nebAllFraction.Text), cardPay);
                 }
-                DbHelper.Commit();
-            }
-            catch
-            {
-                DbHelper.Rollback();
-                throw;
-            }
+            });
 
             if (POSConfig.PayedPrint)
             {

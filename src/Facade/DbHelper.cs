@@ -7,7 +7,7 @@ using Mono.Data.Sqlite;
 namespace CalmeVik.GBMMS.Facade.SqlHelper
 {
     /// <summary>
-    /// SQLite 数据访问帮助类：参数以 "@名称", 值 成对传入；BeginTransaction 后本线程的所有语句都在同一事务中执行。
+    /// SQLite 数据访问帮助类：参数以 "@名称", 值 成对传入；InTransaction 中本线程的所有语句都在同一事务中执行。
     /// </summary>
     public static class DbHelper
     {
@@ -106,34 +106,40 @@ namespace CalmeVik.GBMMS.Facade.SqlHelper
 
         #region 事务
         /// <summary>
-        /// 开始事务
+        /// 在一个事务中执行，出错时回滚并抛出
         /// </summary>
-        public static void BeginTransaction()
+        public static void InTransaction(Action work)
+        {
+            BeginTransaction();
+            try
+            {
+                work();
+                Commit();
+            }
+            catch
+            {
+                Rollback();
+                throw;
+            }
+        }
+
+        private static void BeginTransaction()
         {
             tranConnection = new SqliteConnection(ConnectionString);
             tranConnection.Open();
             transaction = tranConnection.BeginTransaction();
         }
 
-        /// <summary>
-        /// 提交事务
-        /// </summary>
-        public static void Commit()
+        private static void Commit()
         {
             transaction.Commit();
             EndTransaction();
         }
 
-        /// <summary>
-        /// 回滚事务（没有事务时不做任何事）
-        /// </summary>
-        public static void Rollback()
+        private static void Rollback()
         {
-            if (transaction != null)
-            {
-                transaction.Rollback();
-                EndTransaction();
-            }
+            transaction.Rollback();
+            EndTransaction();
         }
 
         private static void EndTransaction()

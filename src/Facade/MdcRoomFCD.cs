@@ -33,7 +33,7 @@ namespace CalmeVik.GBMMS.Facade
         /// <param name="code">成药条形码或中药ID</param>
         public static void Scraps(bool isMdc, string code, float count, string reason)
         {
-            InTransaction(delegate
+            DbHelper.InTransaction(delegate
             {
                 DbHelper.Execute("INSERT INTO ScrapsRecord (Kind, ItemID, Count, Reason, Worker, ScrapsDate) VALUES (@kind, @item, @count, @reason, @worker, @date)",
                     "@kind", isMdc ? "成药" : "中药", "@item", code, "@count", count, "@reason", reason,
@@ -70,7 +70,7 @@ namespace CalmeVik.GBMMS.Facade
             bool isMdc = !consumptionID.StartsWith("Z");
             float refund = Convert.ToSingle(detail["Sum"]) * count / Convert.ToSingle(detail["SellCount"]);
             float back = isMdc ? count : count * Convert.ToInt32(detail["Amount"]);
-            InTransaction(delegate
+            DbHelper.InTransaction(delegate
             {
                 DbHelper.Execute("INSERT INTO ReturnedMedicine (ConsumptionID, DetailID, ItemID, Count, RefundMoney, Worker, ReturnDate) VALUES (@id, @detail, @item, @count, @refund, @worker, @date)",
                     "@id", consumptionID, "@detail", detailID, "@item", itemID, "@count", count, "@refund", refund,
@@ -80,24 +80,6 @@ namespace CalmeVik.GBMMS.Facade
             return refund;
         }
         #endregion
-
-        /// <summary>
-        /// 在一个事务中执行，出错时回滚并抛出
-        /// </summary>
-        private static void InTransaction(Action work)
-        {
-            DbHelper.BeginTransaction();
-            try
-            {
-                work();
-                DbHelper.Commit();
-            }
-            catch
-            {
-                DbHelper.Rollback();
-                throw;
-            }
-        }
 
         /// <summary>
         /// 减少库存（负数为增加）

@@ -57,18 +57,11 @@ namespace CalmeVik.GBMMS.Facade
             Array.Resize(ref values, values.Length + args.Length);
             args.CopyTo(values, values.Length - args.Length);
 
-            DbHelper.BeginTransaction();
-            try
+            DbHelper.InTransaction(delegate
             {
                 DbHelper.Execute(sql, values);
                 DbHelper.Execute("INSERT INTO MemberCardLog (CardID, Kind, Cash, Fraction, Worker, LogDate) VALUES (@id, @kind, @cash, @fraction, @worker, @date)", values);
-                DbHelper.Commit();
-            }
-            catch
-            {
-                DbHelper.Rollback();
-                throw;
-            }
+            });
         }
         #endregion
     }

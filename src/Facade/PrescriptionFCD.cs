@@ -21,8 +21,7 @@ namespace CalmeVik.GBMMS.Facade
         /// <param name="lines">药品行（单元格 BarCode、Name、SellCount）</param>
         public static void Register(string consumptionID, string patientName, string sex, int age, string doctor, string hospital, DataGridView lines)
         {
-            DbHelper.BeginTransaction();
-            try
+            DbHelper.InTransaction(delegate
             {
                 DbHelper.Execute("INSERT INTO Prescription (ConsumptionID, PatientName, Sex, Age, Doctor, Hospital, Worker, RegisterDate) VALUES (@cid, @patient, @sex, @age, @doctor, @hospital, @worker, @date)",
                     "@cid", consumptionID, "@patient", patientName, "@sex", sex, "@age", age, "@doctor", doctor, "@hospital", hospital,
@@ -34,13 +33,7 @@ namespace CalmeVik.GBMMS.Facade
                         "@pid", prescriptionID, "@item", row.Cells["BarCode"].Value.ToString(), "@name", row.Cells["Name"].Value,
                         "@count", float.Parse(row.Cells["SellCount"].Value.ToString()));
                 }
-                DbHelper.Commit();
-            }
-            catch
-            {
-                DbHelper.Rollback();
-                throw;
-            }
+            });
         }
     }
 }
