@@ -232,6 +232,40 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void ShiftChangeShowsTheDayTakingsAndHandsOverToTheNextCashier()
+        {
+            Scan("6901");
+            using (Pay("20"))
+            {
+                Ui.Call(form, "mnuPay_Click", null, EventArgs.Empty);
+            }
+            string takings = null;
+            ModalWatcher shift = new ModalWatcher(delegate(Form dialog)
+            {
+                if (dialog is ChangeWorkFrm)
+                {
+                    takings = Ui.Get<Label>(dialog, "lblSum").Text;
+                    return DialogResult.OK;
+                }
+                if (dialog is LogoutFrm && dialog.Text == "接班登陆")
+                {
+                    Ui.Get<TextBox>(dialog, "txtUserName").Text = "li";
+                    Ui.Get<TextBox>(dialog, "txtPassword").Text = "456";
+                    Ui.Call(dialog, "btnOK_Click", null, EventArgs.Empty);
+                }
+                return null;
+            });
+            shift.MessageAnswer = DialogResult.OK;
+            using (shift)
+            {
+                form.tmnuUserLogout_Click(null, EventArgs.Empty);
+            }
+            Assert.Equal("合计收款：12.50", takings);
+            Assert.Equal("李四", UserLogin.UserName);
+            Assert.Equal(1, Get<TabControl>("tabSellMdc").TabCount);
+        }
+
+        [Fact]
         public void HeldSaleComesBackUnchangedAndCanBePaid()
         {
             FindMemberByPhone("13800000001");

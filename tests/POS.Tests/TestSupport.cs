@@ -50,6 +50,11 @@ namespace POS.Tests
     public sealed class ModalWatcher : IDisposable
     {
         public readonly List<string> Texts = new List<string>();
+
+        /// <summary>
+        /// The button every message box is answered with.
+        /// </summary>
+        public DialogResult MessageAnswer = DialogResult.Cancel;
         private readonly Timer timer = new Timer();
         private readonly Func<Form, DialogResult?> answer;
 
@@ -73,7 +78,7 @@ namespace POS.Tests
                 if (form.GetType().Name == "MessageBoxForm")
                 {
                     Texts.Add(MessageText(form));
-                    form.DialogResult = DialogResult.Cancel;
+                    form.DialogResult = MessageAnswer;
                     form.Close();
                 }
                 else if (answer != null)
