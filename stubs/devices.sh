@@ -9,9 +9,10 @@
 #   printer port LPT1     PROGRAM_FOLDER/LPT1 is a link to devices/lpt1.bin, which keeps the text
 #                         receipts (GBK) and the cash-drawer kicks that the program writes to LPT1.
 #   print driver          CUPS with the cups-pdf queue "PDF" as the default printer; receipts printed
-#                         through the driver (printer kind 1) land as PDF in devices/pdf/.
-#   sound card            ALSA_CONFIG_PATH=stubs/asound.conf: the default device writes the samples
-#                         to devices/sound.raw (without a device System.Media.SoundPlayer hangs).
+#                         through the driver (printer kind 1) land as PDF in devices/pdf/ (a setting of
+#                         the whole machine, /etc/cups/cups-pdf-POS.conf: the folder set up last wins).
+#   sound card            ALSA_CONFIG_PATH=stubs/asound.conf: the default device writes the samples of
+#                         the last sound to devices/sound.raw (without a device SoundPlayer hangs).
 #   help viewer           MONO_HELP_VIEWER=stubs/help-viewer.sh logs the file::/topic to devices/help.log.
 #   calculator            stubs/tools/calc.exe, first on PATH, starts xcalc.
 #
@@ -58,15 +59,15 @@ if [ ! -L "$pos_bin/LPT1" ]; then
 fi
 touch "$pos_dev/lpt1.bin"
 
-# pole display: the pty pair and its reader
-pos_port=$(sed -n 's/.*key="PoleDisplayerPort" *value="\([^"]*\)".*/\1/p' "$pos_bin/POS.exe.config" 2>/dev/null | head -n 1)
+# pole display: the pty pair and its reader (nohup: they outlive the start command and are reused)
+pos_port=$(sed -n 's/.*key="PoleDisplayerPort" *value="\([^"]*\)".*/\1/p' "$pos_bin/POS.exe.config" 2>/dev/null | head -n 1 || true)
 pos_port=${pos_port:-COM1}
 if ! pos_alive "$pos_dev/socat.pid"; then
     if pos_alive "$pos_dev/reader.pid"; then
         kill "$(cat "$pos_dev/reader.pid")"
     fi
     rm -f "$pos_bin/$pos_port" "$pos_dev/display.pty"
-    socat pty,raw,echo=0,link="$pos_bin/$pos_port" pty,raw,echo=0,link="$pos_dev/display.pty" \
+    nohup socat pty,raw,echo=0,link="$pos_bin/$pos_port" pty,raw,echo=0,link="$pos_dev/display.pty" \
         </dev/null >/dev/null 2>>"$pos_dev/socat.log" &
     echo $! > "$pos_dev/socat.pid"
     for pos_i in $(seq 50); do
@@ -77,7 +78,7 @@ if ! pos_alive "$pos_dev/socat.pid"; then
     done
 fi
 if ! pos_alive "$pos_dev/reader.pid"; then
-    cat "$pos_dev/display.pty" </dev/null >> "$pos_dev/display.bin" 2>/dev/null &
+    nohup cat "$pos_dev/display.pty" </dev/null >> "$pos_dev/display.bin" 2>/dev/null &
     echo $! > "$pos_dev/reader.pid"
 fi
 

@@ -70,6 +70,10 @@ namespace CalmeVik.GBMMS.Windows.POS.Print
         /// </summary>
         private int printerKind;
 
+        /// <summary>
+        /// 小票打印机
+        /// </summary>
+        /// <param name="kind">0 打印口上的文本打印机，1 系统打印驱动</param>
         public PosPrint(int kind)
         {
             printerKind = kind;
@@ -131,6 +135,7 @@ namespace CalmeVik.GBMMS.Windows.POS.Print
             ticket.Root1 = POSConfig.User_PosRoot1;
             ticket.Root2 = POSConfig.User_PosRoot2;
             ticket.Root3 = POSConfig.User_PosRoot3;
+            ticket.PosEndBlank = POSConfig.PosEndBlank;
             ticket.MDCType = MdcType.Mdc;
             ticket.MdcData = new TicketData();
             ticket.MdcData.Style = POSConfig.TicketStyle;

@@ -118,18 +118,22 @@ namespace POS.Tests
             SellMedicine form = new SellMedicine();
             try
             {
-                form.Show();
-                Ui.Get<RadioButton>(form, "rdoPhone").Checked = true;
-                Ui.Get<TextBox>(form, "txtPhone").Text = "13800000001";
-                Ui.Key(form, "txtPhone_KeyDown", Keys.Enter);
-                Ui.Get<TextBox>(form, "txtBarCode").Text = "6901";
-                Ui.Key(form, "txtBarCode_KeyDown", Keys.Enter);
-                Ui.Get<TabControl>(form, "tabSellMdc").SelectedTab = Ui.Get<TabPage>(form, "tabMdcChsPage");
-                Ui.Get<TextBox>(form, "txtChsID").Text = "1001";
-                Ui.Key(form, "txtChsID_KeyDown", Keys.Enter);
-                Ui.Get<ComboBox>(form, "cboPayWay").Text = "会员卡";
+                using (ModalWatcher w = new ModalWatcher())
+                {
+                    form.Show();
+                    Ui.Get<RadioButton>(form, "rdoPhone").Checked = true;
+                    Ui.Get<TextBox>(form, "txtPhone").Text = "13800000001";
+                    Ui.Key(form, "txtPhone_KeyDown", Keys.Enter);
+                    Ui.Get<TextBox>(form, "txtBarCode").Text = "6901";
+                    Ui.Key(form, "txtBarCode_KeyDown", Keys.Enter);
+                    Ui.Get<TabControl>(form, "tabSellMdc").SelectedTab = Ui.Get<TabPage>(form, "tabMdcChsPage");
+                    Ui.Get<TextBox>(form, "txtChsID").Text = "1001";
+                    Ui.Key(form, "txtChsID_KeyDown", Keys.Enter);
+                    Ui.Get<ComboBox>(form, "cboPayWay").Text = "会员卡";
 
-                Ui.Call(form, "mnuPrintToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Ui.Call(form, "mnuPrintToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.Empty(w.Texts);
+                }
 
                 string text = Lpt1();
                 float sum = float.Parse(Ui.Get<TextBox>(form, "nebAllSum").Text) + float.Parse(Ui.Get<TextBox>(form, "nebChsAllSum").Text);
@@ -146,12 +150,8 @@ namespace POS.Tests
             }
             finally
             {
-                using (new ModalWatcher())
-                {
-                    Ui.Call(form, "Clear");
-                    Ui.Call(form, "ClearChs");
-                    form.Dispose();
-                }
+                //not disposed: under Mono disposing a sale window that still has lines throws in ReCompute
+                form.Hide();
             }
         }
 
