@@ -135,6 +135,19 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void SearchByPinyinCodeAddsTheChosenMedicine()
+        {
+            ComboBox search = Get<ComboBox>("cboChsCode");
+            search.Text = "amx";
+            Ui.Key(form, "cboChsCode_KeyDown", Keys.Enter);
+            Assert.Equal(1, search.Items.Count);
+            search.SelectedIndex = 0;
+            Ui.Key(form, "cboChsCode_KeyDown", Keys.Enter);
+            Assert.Equal("6902", Mdc.Rows[0].Cells["BarCode"].Value.ToString());
+            Assert.Equal(0, search.Items.Count);
+        }
+
+        [Fact]
         public void CashPaymentSavesTheSaleAndLowersStock()
         {
             Scan("6901");
