@@ -72,12 +72,13 @@ namespace CalmeVik.GBMMS.Windows.POS
             InitGrid();
             InitChsGrid();
             HandleRowsRemoved(true);
-            FormClosed += delegate { HandleRowsRemoved(false); };
+            FormClosing += delegate(object sender, FormClosingEventArgs e) { HandleRowsRemoved(e.Cancel); };
             SellMedicineInit();
         }
 
         /// <summary>
-        /// 清空表格的列时（建列、关闭后释放）Mono 即使没有行也会触发 RowsRemoved，此时没有列可供重新计算
+        /// 清空表格的列时（建列、关闭后释放）Mono 即使没有行也会触发 RowsRemoved，此时没有列可供重新计算；
+        /// 关闭（含 Application.Exit，它只触发 FormClosing 就释放窗口）未被取消时即摘除
         /// </summary>
         private void HandleRowsRemoved(bool handle)
         {

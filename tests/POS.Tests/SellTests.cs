@@ -24,6 +24,10 @@ namespace POS.Tests
 
         public void Dispose()
         {
+            if (form.IsDisposed)
+            {
+                return;
+            }
             Mdc.RowCount = 0;
             Chs.RowCount = 0;
             form.Close();
@@ -253,6 +257,7 @@ namespace POS.Tests
                 Ui.Call(form, "mnuPay_Click", null, EventArgs.Empty);
             }
             string takings = null;
+            bool cancelLogin = false;
             ModalWatcher shift = new ModalWatcher(delegate(Form dialog)
             {
                 if (dialog is ChangeWorkFrm)
@@ -262,6 +267,10 @@ namespace POS.Tests
                 }
                 if (dialog is LogoutFrm && dialog.Text == "接班登陆")
                 {
+                    if (cancelLogin)
+                    {
+                        return DialogResult.Cancel;
+                    }
                     Ui.Get<TextBox>(dialog, "txtUserName").Text = "li";
                     Ui.Get<TextBox>(dialog, "txtPassword").Text = "456";
                     Ui.Call(dialog, "btnOK_Click", null, EventArgs.Empty);
@@ -272,10 +281,18 @@ namespace POS.Tests
             using (shift)
             {
                 form.tmnuUserLogout_Click(null, EventArgs.Empty);
+                Assert.Equal("合计收款：12.50", takings);
+                Assert.Equal("李四", UserLogin.UserName);
+                Assert.Equal(1, Get<TabControl>("tabSellMdc").TabCount);
+
+                // A cancelled next login ends the program (Application.Exit) and disposes the window.
+                // SplashFrm makes the tray icon that the exit hides; DoEvents takes the quit message.
+                cancelLogin = true;
+                new SplashFrm();
+                form.tmnuUserLogout_Click(null, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.True(form.IsDisposed);
             }
-            Assert.Equal("合计收款：12.50", takings);
-            Assert.Equal("李四", UserLogin.UserName);
-            Assert.Equal(1, Get<TabControl>("tabSellMdc").TabCount);
         }
 
         [Fact]
