@@ -24,9 +24,11 @@ namespace CalmeVik.GBMMS.Windows.POS
 
             this.rdbWoman.Checked = false;
             this.rdbMan.Checked = false;
-            // IsMember is reset here, so the next recompute switches back to non-member pricing
-            // and hides the point columns.
+            // IsMember is reset here and both lists are repriced at once at the public prices,
+            // which also hides the point columns.
             IsMember = false;
+            ReCompute();
+            ReChsCompute();
 
             this.dtpBirthday.Value = "";
             this.txtIdentity.Text = "";

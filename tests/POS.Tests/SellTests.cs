@@ -207,13 +207,21 @@ namespace POS.Tests
         [Fact]
         public void LostCardIsShownButNotPricedAsMember()
         {
+            Get<RadioButton>("rdbID").Checked = true;
+            Get<TextBox>("txtID").Text = "A002";
+            Ui.Key(form, "txtID_KeyDown", Keys.Enter);
+            Scan("6901");
+            Scan("6902");
+            Scan("6901");
+            Assert.Equal("33.06", Get<EditNumBox>("nebAllSum").Text);
             using (ModalWatcher w = new ModalWatcher())
             {
-                FindMemberByPhone("13800000003");
+                Get<TextBox>("txtID").Text = "A003";
+                Ui.Key(form, "txtID_KeyDown", Keys.Enter);
                 Assert.Equal(new[] { "该卡已经 挂失！" }, w.Texts);
             }
-            Scan("6901");
-            Assert.Equal("12.50", Get<EditNumBox>("nebAllSum").Text);
+            Assert.Equal("34.80", Get<EditNumBox>("nebAllSum").Text);
+            Assert.Equal("100", Mdc.Rows[0].Cells["Discount"].Value.ToString());
             Get<ComboBox>("cboPayWay").Text = "会员卡";
             using (ModalWatcher w = new ModalWatcher())
             {
