@@ -339,7 +339,7 @@ namespace CalmeVik.GBMMS.Windows.POS
 			// clip time to play before the next one is started.
 			CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Pay.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
 			System.Threading.Thread.Sleep(1300);
-			this.SoundPrice(this.nebPay.Text);
+			this.SoundPrice(allCash.ToString());
 		}
 		/// <summary>
 		/// 实收
@@ -443,7 +443,7 @@ namespace CalmeVik.GBMMS.Windows.POS
 					}				
 				}
 			}
-			if(parts.Length>1)
+			if(parts.Length>1 && parts[1].Length>0)
 			{
 				int next = int.Parse(parts[1]);
 				if(next!=0)
@@ -547,11 +547,11 @@ namespace CalmeVik.GBMMS.Windows.POS
 		{
 			this.RealCollect();
 			System.Threading.Thread.Sleep(1300);
-			this.SoundPrice(this.nebRealPay.Text);
+			this.SoundPrice(realPay);
 			// The change is spoken only when it is positive.
-			if(float.Parse(this.nebGiveSmall.Text) > 0 )
+			if(float.Parse(giveSmall) > 0 )
 			{
-				this.GiveSmall(this.nebGiveSmall.Text);
+				this.GiveSmall(giveSmall);
 			}		
 		}
         /// <summary>
@@ -592,8 +592,8 @@ namespace CalmeVik.GBMMS.Windows.POS
 			{
 				error.Clear();
 				// OK is enabled only while the cash received covers the amount due.
-				float giveSmall = float.Parse(this.nebRealPay.Text) - float.Parse(this.nebPay.Text);
-				this.nebGiveSmall.Text = Convert.ToString(giveSmall); 
+				decimal giveSmall = decimal.Parse(this.nebRealPay.Text) - decimal.Parse(this.nebPay.Text);
+				this.nebGiveSmall.Text = giveSmall.ToString("0.00"); 
 				if(giveSmall >= 0) 
 				{
 					this.btnOk.Enabled = true;				
@@ -605,8 +605,10 @@ namespace CalmeVik.GBMMS.Windows.POS
 			}
 			catch
 			{
-				// Unreadable input resets the change to minus the amount due, as at the start.
+				// Unreadable input resets the change to minus the amount due, as at the start, and
+				// disables OK.
 				this.nebGiveSmall.Text = "-" + this.nebPay.Text;
+				this.btnOk.Enabled = false;
 				error.SetError(this.nebRealPay,"输入数据错误！");
 			}
 		}
@@ -675,16 +677,16 @@ namespace CalmeVik.GBMMS.Windows.POS
 		{
 			try
 			{
+				// These are copied before the dialog closes so the caller can read them from the
+				// properties, and before the sound thread starts, which speaks these copies.
+				realPay = this.nebRealPay.Text;
+				giveSmall = this.nebGiveSmall.Text;
+				pay = this.nebPay.Text;	
 				if(POSConfig.PaySound) 
 				{
 					System.Threading.Thread RealCollectThread = new System.Threading.Thread(new System.Threading.ThreadStart(Give));
 					RealCollectThread.Start();
 				}
-				// These are copied before the dialog closes so the caller can read them from the
-				// properties.
-				realPay = this.nebRealPay.Text;
-				giveSmall = this.nebGiveSmall.Text;
-				pay = this.nebPay.Text;	
 				//串口显示器
 				try
 				{
@@ -721,8 +723,9 @@ namespace CalmeVik.GBMMS.Windows.POS
 					return true;
 				case Keys.F2:
 					this.btnOk.Focus();
-					// F2 confirms only when the change is not negative.
-					if(float.Parse(this.nebGiveSmall.Text) >= 0)
+					// F2 confirms only when the focus reached OK (the box left passed its validation)
+					// and the change is not negative.
+					if(this.btnOk.Focused && float.Parse(this.nebGiveSmall.Text) >= 0)
 					{
 						this.btnOk_Click(null,null);	
 					}				
@@ -761,31 +764,40 @@ namespace CalmeVik.GBMMS.Windows.POS
 				return;
 			}
 			error.Clear();
-			float giveSmall = float.Parse(this.nebRealPay.Text) - float.Parse(this.nebPay.Text);
-			this.nebGiveSmall.Text = Convert.ToString(giveSmall);
-			float pay = float.Parse(this.nebPay.Text);
-			if(pay > 0)
+			try
 			{
-				// Percent of the original total, rounded to three places. A total of 80.00 and a
-				// new amount of 60 give 75.000, shown as "75%". An amount of 90 gives 112.500,
-				// shown as "100%" and rejected in nebPay_Validating.
-				discount = Math.Round(((decimal)pay*100)/allCash,3);
-				if(discount <= 100)
+				decimal giveSmall = decimal.Parse(this.nebRealPay.Text) - decimal.Parse(this.nebPay.Text);
+				this.nebGiveSmall.Text = giveSmall.ToString("0.00");
+				float pay = float.Parse(this.nebPay.Text);
+				if(pay > 0)
 				{
-					this.lblDiscount.Text = Math.Truncate(discount).ToString() + "%";
+					// Percent of the original total, rounded to three places. A total of 80.00 and a
+					// new amount of 60 give 75.000, shown as "75%". An amount of 90 gives 112.500,
+					// shown as "100%" and rejected in nebPay_Validating.
+					discount = Math.Round(((decimal)pay*100)/allCash,3);
+					if(discount <= 100)
+					{
+						this.lblDiscount.Text = Math.Truncate(discount).ToString() + "%";
+					}
+					else
+					{
+						this.lblDiscount.Text = "100%";
+					}
+				}
+				if(giveSmall >= 0) 
+				{
+					this.btnOk.Enabled = true;				
 				}
 				else
 				{
-					this.lblDiscount.Text = "100%";
+					this.btnOk.Enabled = false;
 				}
 			}
-			if(giveSmall >= 0) 
+			catch
 			{
-				this.btnOk.Enabled = true;				
-			}
-			else
-			{
+				// An empty or unreadable amount disables OK until it is corrected.
 				this.btnOk.Enabled = false;
+				error.SetError(this.nebPay,"输入数据错误！");
 			}
 		}
 

@@ -578,7 +578,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             if (bool.Parse(curRow.Cells["IsFraction"].Value.ToString()))
             {
                 float FractionBase = 0;
-                if (curRow.Cells["FractionBase"].Value != null)
+                if (curRow.Cells["FractionBase"].Value != null && curRow.Cells["FractionBase"].Value.ToString() != "")
                 {
                     FractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
                 }
@@ -652,11 +652,10 @@ namespace CalmeVik.GBMMS.Windows.POS
             {
                 this.dgvSellChsList.Rows[j].Cells["PeopleDiscount"].Value = curRow["Discount"];
             }
-            // This reads SelectedRows[0], which is the previously selected row, not the row just
-            // added. Selection moves to the new row only at the end of this method.
-            if (dgvSellChsList.SelectedRows[0].Cells["ProductionArea"].Value != null)
+            // The production area box is filled from the row just added.
+            if (dgvSellChsList.Rows[j].Cells["ProductionArea"].Value != null)
             {
-                txtProductionFactory.Text = dgvSellChsList.SelectedRows[0].Cells["ProductionArea"].Value.ToString();
+                txtProductionArea.Text = dgvSellChsList.Rows[j].Cells["ProductionArea"].Value.ToString();
             }
             // The new row is computed with ComputeRow, not ComputeChsRow, so its amounts are only
             // in the herb form once ReChsCompute runs.

@@ -870,6 +870,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             {
                 Windows.BaseCommon.ReturnedMedicineFrm frm = new Windows.BaseCommon.ReturnedMedicineFrm();
                 frm.ShowDialog();
+                frm.Dispose();
                 // Totals are refreshed after the modal return dialog closes, since returns may
                 // have changed them.
                 RunPaySum();
@@ -901,6 +902,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             {
                 Member.MemberCardLogin frm = new Member.MemberCardLogin();
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {
@@ -925,11 +927,13 @@ namespace CalmeVik.GBMMS.Windows.POS
                     {
                         Member.MemberCardFill frm = new Member.MemberCardFill();
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                     {
                         Member.MemberCardFill frm = new Member.MemberCardFill(this.txtIdentity.Text);
                         frm.ShowDialog();
+                        frm.Dispose();
                         // After the dialog closes the member is re-queried, so the screen shows
                         // the updated balance or state; if no row comes back, the old display
                         // stays.
@@ -966,11 +970,13 @@ namespace CalmeVik.GBMMS.Windows.POS
                     {
                         Member.MemberCardLog frm = new Member.MemberCardLog(Member.MemberCardLog.FormType.Lost);
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                     {
                         Member.MemberCardLog frm = new Member.MemberCardLog(Member.MemberCardLog.FormType.Lost, this.txtIdentity.Text);
                         frm.ShowDialog();
+                        frm.Dispose();
                         // Re-queries after the loss report so the shown card state is current.
                         DataTable dtResult = sellMedicineFCD.GetMemberCardByIdentity(txtIdentity.Text);
                         if (dtResult.Rows.Count > 0)
@@ -1005,11 +1011,13 @@ namespace CalmeVik.GBMMS.Windows.POS
                     {
                         Member.MemberCardLog frm = new Member.MemberCardLog(Member.MemberCardLog.FormType.Effective);
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                     {
                         Member.MemberCardLog frm = new Member.MemberCardLog(Member.MemberCardLog.FormType.Effective, this.txtIdentity.Text);
                         frm.ShowDialog();
+                        frm.Dispose();
                         // Re-queries after reactivation so the shown card state is current.
                         DataTable dtResult = sellMedicineFCD.GetMemberCardByIdentity(txtIdentity.Text);
                         if (dtResult.Rows.Count > 0)
@@ -1043,11 +1051,13 @@ namespace CalmeVik.GBMMS.Windows.POS
                     {
                         Member.MemberCardLog frm = new Member.MemberCardLog(Member.MemberCardLog.FormType.Logout);
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                     {
                         Member.MemberCardLog frm = new Member.MemberCardLog(Member.MemberCardLog.FormType.Logout, this.txtIdentity.Text);
                         frm.ShowDialog();
+                        frm.Dispose();
                         // Re-queries after cancellation; if no row comes back, the old display
                         // stays.
                         DataTable dtResult = sellMedicineFCD.GetMemberCardByIdentity(txtIdentity.Text);
@@ -1083,11 +1093,13 @@ namespace CalmeVik.GBMMS.Windows.POS
                     {
                         Member.ReturnMoneyFrm frm = new Member.ReturnMoneyFrm();
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                     {
                         Member.ReturnMoneyFrm frm = new GBMMS.Windows.Member.ReturnMoneyFrm(txtIdentity.Text);
                         frm.ShowDialog();
+                        frm.Dispose();
                         // Re-queries after cash-back so the shown points and balance are current.
                         DataTable dtResult = sellMedicineFCD.GetMemberCardByIdentity(txtIdentity.Text);
                         if (dtResult.Rows.Count > 0)

@@ -926,7 +926,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                     }
                     delayPay.Name = txtName.Text.Trim();
                     delayPay.Identfy = txtIdentity.Text.Trim();
-                    delayPay.Time = DateTime.Now.ToString("hh:mm:ss");
+                    delayPay.Time = DateTime.Now.ToString("HH:mm:ss");
                     delayPay.IsPrescribe = chkIsPrescribe.Checked;
                     delayPay.PayWay = cboPayWay.Text;
                     Tool.CopyDataGrid(dgvSellList, delayPay.DataMdc);

@@ -105,6 +105,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                         ReChsCompute();
                     }
                 }
+                sellDiscountFrm.Dispose();
             }
             catch (Exception ex)
             {

@@ -304,16 +304,14 @@ namespace CalmeVik.GBMMS.Windows.POS
             {
                 dgvSellList.Rows[i].Cells["PeopleDiscount"].Value = curRow["Discount"];
             }
-            // The factory and licence text boxes are filled from the currently selected row. That
-            // may be a different row from the one just added, because the new row is only selected
-            // at the end of this method.
-            if (dgvSellList.SelectedRows[0].Cells["ProductionFactory"].Value != null)
+            // The factory and licence text boxes are filled from the row just added.
+            if (dgvSellList.Rows[i].Cells["ProductionFactory"].Value != null)
             {
-                txtProductionFactory.Text = dgvSellList.SelectedRows[0].Cells["ProductionFactory"].Value.ToString();
+                txtProductionFactory.Text = dgvSellList.Rows[i].Cells["ProductionFactory"].Value.ToString();
             }
-            if (dgvSellList.SelectedRows[0].Cells["LicenseTitle"].Value != null)
+            if (dgvSellList.Rows[i].Cells["LicenseTitle"].Value != null)
             {
-                txtLicenseTitle.Text = dgvSellList.SelectedRows[0].Cells["LicenseTitle"].Value.ToString();
+                txtLicenseTitle.Text = dgvSellList.Rows[i].Cells["LicenseTitle"].Value.ToString();
             }
             // The row is priced immediately, so SUM, Cost and Fraction are never left empty for a
             // new row.
@@ -402,7 +400,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             if (bool.Parse(curRow.Cells["IsFraction"].Value.ToString()))
             {
                 float FractionBase = 0;
-                if (curRow.Cells["FractionBase"].Value != null)
+                if (curRow.Cells["FractionBase"].Value != null && curRow.Cells["FractionBase"].Value.ToString() != "")
                 {
                     FractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
                 }

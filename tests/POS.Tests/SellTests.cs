@@ -172,6 +172,42 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void PayCashGivesExactChangeAndConfirmsOnlyAReadableCoveringAmount()
+        {
+            using (PayCash pay = new PayCash("99.99", true))
+            {
+                pay.Show();
+                EditNumBox realPay = Ui.Get<EditNumBox>(pay, "nebRealPay");
+                EditNumBox due = Ui.Get<EditNumBox>(pay, "nebPay");
+                Button ok = Ui.Get<Button>(pay, "btnOk");
+                realPay.Text = "100.00";
+                Assert.Equal("0.01", Ui.Get<EditNumBox>(pay, "nebGiveSmall").Text);
+                Assert.True(ok.Enabled);
+                realPay.Text = "";
+                Assert.False(ok.Enabled);
+
+                realPay.Text = "100.00";
+                Ui.Get<CheckBox>(pay, "chkEdit").Checked = true;
+                due.Text = "";
+                Assert.False(ok.Enabled);
+                due.Text = "10";
+                Assert.True(ok.Enabled);
+                Assert.True(due.Focused);
+                Ui.Call(pay, "ProcessCmdKey", new Message(), Keys.F2);
+                Assert.NotEqual(DialogResult.OK, pay.DialogResult);
+
+                due.Text = "90";
+                Ui.Call(pay, "ProcessCmdKey", new Message(), Keys.F2);
+                Assert.Equal(DialogResult.OK, pay.DialogResult);
+                Assert.Equal("90", pay.Pay);
+                Assert.Equal("10.00", pay.Givesmall);
+
+                // The sound thread speaks the received amount as typed, a trailing point included.
+                Ui.Call(pay, "SoundPrice", "100.");
+            }
+        }
+
+        [Fact]
         public void MemberCardPaymentUsesMemberPricesAndPoints()
         {
             FindMemberByPhone("13800000001");
