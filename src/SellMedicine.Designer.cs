@@ -7,7 +7,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        // 注意：Dispose(bool) 在 SellMedicine.5.cs 中定义。
+        // 注意：Dispose(bool) 在 SellMedicine.Discount.cs 中定义。
 
         #region Windows 窗体设计器生成的代码
 
