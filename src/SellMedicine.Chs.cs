@@ -92,200 +92,200 @@ namespace CalmeVik.GBMMS.Windows.POS
             #region 新建列
 
             //序号
-            DataGridViewTextBoxColumn col1 = new DataGridViewTextBoxColumn();
-            col1.HeaderText = "序号";
-            col1.DataPropertyName = "ID";
-            col1.Name = "ID";
-            col1.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col1);
+            DataGridViewTextBoxColumn colID = new DataGridViewTextBoxColumn();
+            colID.HeaderText = "序号";
+            colID.DataPropertyName = "ID";
+            colID.Name = "ID";
+            colID.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colID);
 
             //中药ID
-            DataGridViewTextBoxColumn col2 = new DataGridViewTextBoxColumn();
-            col2.HeaderText = "中药ID";
-            col2.DataPropertyName = "ChsMdcID";
-            col2.Name = "ChsMdcID";
-            col2.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col2);
+            DataGridViewTextBoxColumn colChsMdcID = new DataGridViewTextBoxColumn();
+            colChsMdcID.HeaderText = "中药ID";
+            colChsMdcID.DataPropertyName = "ChsMdcID";
+            colChsMdcID.Name = "ChsMdcID";
+            colChsMdcID.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colChsMdcID);
 
             //中药名称
-            DataGridViewTextBoxColumn col3 = new DataGridViewTextBoxColumn();
-            col3.HeaderText = "中药名称";
-            col3.DataPropertyName = "Name";
-            col3.Name = "Name";
-            col3.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col3);
+            DataGridViewTextBoxColumn colName = new DataGridViewTextBoxColumn();
+            colName.HeaderText = "中药名称";
+            colName.DataPropertyName = "Name";
+            colName.Name = "Name";
+            colName.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colName);
 
             //产地
-            DataGridViewTextBoxColumn col4 = new DataGridViewTextBoxColumn();
-            col4.HeaderText = "产地";
-            col4.DataPropertyName = "ProductionArea";
-            col4.Name = "ProductionArea";
-            col4.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col4);
+            DataGridViewTextBoxColumn colProductionArea = new DataGridViewTextBoxColumn();
+            colProductionArea.HeaderText = "产地";
+            colProductionArea.DataPropertyName = "ProductionArea";
+            colProductionArea.Name = "ProductionArea";
+            colProductionArea.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colProductionArea);
 
             //规格
-            DataGridViewTextBoxColumn col0 = new DataGridViewTextBoxColumn();
-            col0.HeaderText = "规格";
-            col0.DataPropertyName = "Standards";
-            col0.Name = "Standards";
-            col0.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col0);
+            DataGridViewTextBoxColumn colStandards = new DataGridViewTextBoxColumn();
+            colStandards.HeaderText = "规格";
+            colStandards.DataPropertyName = "Standards";
+            colStandards.Name = "Standards";
+            colStandards.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colStandards);
 
             //单位
-            DataGridViewTextBoxColumn col5 = new DataGridViewTextBoxColumn();
-            col5.HeaderText = "单位";
-            col5.DataPropertyName = "Unit";
-            col5.Name = "Unit";
-            col5.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col5);
+            DataGridViewTextBoxColumn colUnit = new DataGridViewTextBoxColumn();
+            colUnit.HeaderText = "单位";
+            colUnit.DataPropertyName = "Unit";
+            colUnit.Name = "Unit";
+            colUnit.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colUnit);
 
             //价格代码
-            DataGridViewTextBoxColumn col6 = new DataGridViewTextBoxColumn();
-            col6.HeaderText = "价格代码";
-            col6.DataPropertyName = "PriceCode";
-            col6.Name = "PriceCode";
-            col6.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col6);
+            DataGridViewTextBoxColumn colPriceCode = new DataGridViewTextBoxColumn();
+            colPriceCode.HeaderText = "价格代码";
+            colPriceCode.DataPropertyName = "PriceCode";
+            colPriceCode.Name = "PriceCode";
+            colPriceCode.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colPriceCode);
 
             //单位代码
-            DataGridViewTextBoxColumn col7 = new DataGridViewTextBoxColumn();
-            col7.HeaderText = "单位代码";
-            col7.DataPropertyName = "UnitCode";
-            col7.Name = "UnitCode";
-            col7.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col7);
+            DataGridViewTextBoxColumn colUnitCode = new DataGridViewTextBoxColumn();
+            colUnitCode.HeaderText = "单位代码";
+            colUnitCode.DataPropertyName = "UnitCode";
+            colUnitCode.Name = "UnitCode";
+            colUnitCode.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colUnitCode);
 
             //进价
-            NumEditDataGridViewColumn col8 = new NumEditDataGridViewColumn();
-            col8.HeaderText = "进价";
-            col8.DataPropertyName = "InPrice";
-            col8.Name = "InPrice";
-            col8.DecimalLength = 4;
-            col8.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col8);
+            NumEditDataGridViewColumn colInPrice = new NumEditDataGridViewColumn();
+            colInPrice.HeaderText = "进价";
+            colInPrice.DataPropertyName = "InPrice";
+            colInPrice.Name = "InPrice";
+            colInPrice.DecimalLength = 4;
+            colInPrice.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colInPrice);
 
             //零售价
-            NumEditDataGridViewColumn col9 = new NumEditDataGridViewColumn();
-            col9.HeaderText = "单价";
-            col9.DataPropertyName = "OutPrice";
-            col9.Name = "OutPrice";
-            col9.SortMode = DataGridViewColumnSortMode.NotSortable;
-            col9.DecimalLength = 4;
-            this.dgvSellChsList.Columns.Add(col9);
+            NumEditDataGridViewColumn colOutPrice = new NumEditDataGridViewColumn();
+            colOutPrice.HeaderText = "单价";
+            colOutPrice.DataPropertyName = "OutPrice";
+            colOutPrice.Name = "OutPrice";
+            colOutPrice.SortMode = DataGridViewColumnSortMode.NotSortable;
+            colOutPrice.DecimalLength = 4;
+            this.dgvSellChsList.Columns.Add(colOutPrice);
 
             //原单价
-            NumEditDataGridViewColumn col10 = new NumEditDataGridViewColumn();
-            col10.HeaderText = "原单价";
-            col10.DataPropertyName = "Price";
-            col10.Name = "Price";
-            col10.SortMode = DataGridViewColumnSortMode.NotSortable;
-            col10.DecimalLength = 4;
-            this.dgvSellChsList.Columns.Add(col10);
+            NumEditDataGridViewColumn colPrice = new NumEditDataGridViewColumn();
+            colPrice.HeaderText = "原单价";
+            colPrice.DataPropertyName = "Price";
+            colPrice.Name = "Price";
+            colPrice.SortMode = DataGridViewColumnSortMode.NotSortable;
+            colPrice.DecimalLength = 4;
+            this.dgvSellChsList.Columns.Add(colPrice);
 
             //当前库存
-            NumEditDataGridViewColumn col11 = new NumEditDataGridViewColumn();
-            col11.HeaderText = "当前库存";
-            col11.DataPropertyName = "Count";
-            col11.Name = "Count";
-            col11.DecimalLength = 0;
-            col11.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col11);
+            NumEditDataGridViewColumn colCount = new NumEditDataGridViewColumn();
+            colCount.HeaderText = "当前库存";
+            colCount.DataPropertyName = "Count";
+            colCount.Name = "Count";
+            colCount.DecimalLength = 0;
+            colCount.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colCount);
 
             //数量
-            NumEditDataGridViewColumn col12 = new NumEditDataGridViewColumn();
-            col12.HeaderText = "数量";
-            col12.DataPropertyName = "SellCount";
-            col12.Name = "SellCount";
-            col12.DecimalLength = 0;
-            col12.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col12);
+            NumEditDataGridViewColumn colSellCount = new NumEditDataGridViewColumn();
+            colSellCount.HeaderText = "数量";
+            colSellCount.DataPropertyName = "SellCount";
+            colSellCount.Name = "SellCount";
+            colSellCount.DecimalLength = 0;
+            colSellCount.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colSellCount);
 
             //剂量
-            NumEditDataGridViewColumn col13 = new NumEditDataGridViewColumn();
-            col13.HeaderText = "剂量";
-            col13.DataPropertyName = "Amount";
-            col13.Name = "Amount";
-            col13.DecimalLength = 0;
-            col13.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col13);
+            NumEditDataGridViewColumn colAmount = new NumEditDataGridViewColumn();
+            colAmount.HeaderText = "剂量";
+            colAmount.DataPropertyName = "Amount";
+            colAmount.Name = "Amount";
+            colAmount.DecimalLength = 0;
+            colAmount.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colAmount);
 
             //折扣
-            NumEditDataGridViewColumn col14 = new NumEditDataGridViewColumn();
-            col14.HeaderText = "折扣";
-            col14.DataPropertyName = "Discount";
-            col14.Name = "Discount";
-            col14.DecimalLength = 2;
-            col14.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col14);
+            NumEditDataGridViewColumn colDiscount = new NumEditDataGridViewColumn();
+            colDiscount.HeaderText = "折扣";
+            colDiscount.DataPropertyName = "Discount";
+            colDiscount.Name = "Discount";
+            colDiscount.DecimalLength = 2;
+            colDiscount.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colDiscount);
 
             //大众折扣
-            NumEditDataGridViewColumn col15 = new NumEditDataGridViewColumn();
-            col15.HeaderText = "大众折扣";
-            col15.DataPropertyName = "PeopleDiscount";
-            col15.Name = "PeopleDiscount";
-            col15.DecimalLength = 2;
-            col15.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col15);
+            NumEditDataGridViewColumn colPeopleDiscount = new NumEditDataGridViewColumn();
+            colPeopleDiscount.HeaderText = "大众折扣";
+            colPeopleDiscount.DataPropertyName = "PeopleDiscount";
+            colPeopleDiscount.Name = "PeopleDiscount";
+            colPeopleDiscount.DecimalLength = 2;
+            colPeopleDiscount.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colPeopleDiscount);
 
             //积分基数
-            NumEditDataGridViewColumn col17 = new NumEditDataGridViewColumn();
-            col17.HeaderText = "积分基数";
-            col17.DataPropertyName = "FractionBase";
-            col17.Name = "FractionBase";
-            col17.DecimalLength = 0;
-            col17.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col17);
+            NumEditDataGridViewColumn colFractionBase = new NumEditDataGridViewColumn();
+            colFractionBase.HeaderText = "积分基数";
+            colFractionBase.DataPropertyName = "FractionBase";
+            colFractionBase.Name = "FractionBase";
+            colFractionBase.DecimalLength = 0;
+            colFractionBase.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colFractionBase);
 
             //积分
-            NumEditDataGridViewColumn col16 = new NumEditDataGridViewColumn();
-            col16.HeaderText = "积分";
-            col16.DataPropertyName = "Fraction";
-            col16.Name = "Fraction";
-            col16.DecimalLength = 0;
-            col16.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col16);
+            NumEditDataGridViewColumn colFraction = new NumEditDataGridViewColumn();
+            colFraction.HeaderText = "积分";
+            colFraction.DataPropertyName = "Fraction";
+            colFraction.Name = "Fraction";
+            colFraction.DecimalLength = 0;
+            colFraction.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colFraction);
 
             //金额
-            NumEditDataGridViewColumn col18 = new NumEditDataGridViewColumn();
-            col18.HeaderText = "金额";
-            col18.DataPropertyName = "SUM";
-            col18.Name = "SUM";
-            col18.DecimalLength = 4;
-            col18.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col18);
+            NumEditDataGridViewColumn colSum = new NumEditDataGridViewColumn();
+            colSum.HeaderText = "金额";
+            colSum.DataPropertyName = "SUM";
+            colSum.Name = "SUM";
+            colSum.DecimalLength = 4;
+            colSum.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colSum);
 
             //成本
-            NumEditDataGridViewColumn col19 = new NumEditDataGridViewColumn();
-            col19.HeaderText = "成本";
-            col19.DataPropertyName = "Cost";
-            col19.Name = "Cost";
-            col19.DecimalLength = 4;
-            col19.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col19);
+            NumEditDataGridViewColumn colCost = new NumEditDataGridViewColumn();
+            colCost.HeaderText = "成本";
+            colCost.DataPropertyName = "Cost";
+            colCost.Name = "Cost";
+            colCost.DecimalLength = 4;
+            colCost.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colCost);
 
             //是否积分
-            DataGridViewTextBoxColumn col20 = new DataGridViewTextBoxColumn();
-            col20.HeaderText = "是否积分";
-            col20.DataPropertyName = "IsFraction";
-            col20.Name = "IsFraction";
-            col20.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col20);
+            DataGridViewTextBoxColumn colIsFraction = new DataGridViewTextBoxColumn();
+            colIsFraction.HeaderText = "是否积分";
+            colIsFraction.DataPropertyName = "IsFraction";
+            colIsFraction.Name = "IsFraction";
+            colIsFraction.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colIsFraction);
 
             //会员折扣
-            DataGridViewTextBoxColumn col21 = new DataGridViewTextBoxColumn();
-            col21.HeaderText = "会员折扣";
-            col21.DataPropertyName = "IsDiscount";
-            col21.Name = "IsDiscount";
-            col21.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col21);
+            DataGridViewTextBoxColumn colIsDiscount = new DataGridViewTextBoxColumn();
+            colIsDiscount.HeaderText = "会员折扣";
+            colIsDiscount.DataPropertyName = "IsDiscount";
+            colIsDiscount.Name = "IsDiscount";
+            colIsDiscount.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colIsDiscount);
 
             //入库时间
-            DataGridViewTextBoxColumn col22 = new DataGridViewTextBoxColumn();
-            col22.HeaderText = "入库时间";
-            col22.DataPropertyName = "InStorageDate";
-            col22.Name = "InStorageDate";
-            col22.SortMode = DataGridViewColumnSortMode.NotSortable;
-            this.dgvSellChsList.Columns.Add(col22);
+            DataGridViewTextBoxColumn colInStorageDate = new DataGridViewTextBoxColumn();
+            colInStorageDate.HeaderText = "入库时间";
+            colInStorageDate.DataPropertyName = "InStorageDate";
+            colInStorageDate.Name = "InStorageDate";
+            colInStorageDate.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.dgvSellChsList.Columns.Add(colInStorageDate);
 
             #endregion
             // This must come after every column is added, because ColumnChsSort looks columns up

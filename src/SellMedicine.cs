@@ -174,12 +174,12 @@ namespace CalmeVik.GBMMS.Windows.POS
             colIsDiscount.Name = "IsDiscount";
             colIsDiscount.SortMode = DataGridViewColumnSortMode.NotSortable;
             dgvSellList.Columns.Add(colIsDiscount);
-            DataGridViewTextBoxColumn colIsInStorageDate = new DataGridViewTextBoxColumn();
-            colIsInStorageDate.HeaderText = "入库时间";
-            colIsInStorageDate.DataPropertyName = "InStorageDate";
-            colIsInStorageDate.Name = "InStorageDate";
-            colIsInStorageDate.SortMode = DataGridViewColumnSortMode.NotSortable;
-            dgvSellList.Columns.Add(colIsInStorageDate);
+            DataGridViewTextBoxColumn colInStorageDate = new DataGridViewTextBoxColumn();
+            colInStorageDate.HeaderText = "入库时间";
+            colInStorageDate.DataPropertyName = "InStorageDate";
+            colInStorageDate.Name = "InStorageDate";
+            colInStorageDate.SortMode = DataGridViewColumnSortMode.NotSortable;
+            dgvSellList.Columns.Add(colInStorageDate);
             ColumnSort();
         }
         #endregion
