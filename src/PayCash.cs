@@ -367,7 +367,7 @@ namespace CalmeVik.GBMMS.Windows.POS
 			// Holds the digit to the left of the current one, or 1 at the start of a four-digit
 			// group, so a zero is spoken only once after a nonzero digit. "1005" reads one,
 			// thousand, zero, five, yuan.
-			int haveThree=1;
+			int leftNum=1;
 			string [] parts=price.Split('.');
 			// i is the count of digits from the current one to the end: 1 is the yuan digit, 2 to
 			// 4 tens to thousands, 5 the ten-thousand digit, 6 to 8 tens to thousands of
@@ -382,16 +382,16 @@ namespace CalmeVik.GBMMS.Windows.POS
 				int currentNum = int.Parse(parts[0].ToCharArray()[parts[0].Length-i].ToString());//当前位数字
 				if(parts[0].Length == i || i == 4)
 				{
-					haveThree = 1;
+					leftNum = 1;
 				}
 				else
 				{
-					haveThree = int.Parse(parts[0].Substring(parts[0].Length-i-1,1));
+					leftNum = int.Parse(parts[0].Substring(parts[0].Length-i-1,1));
 				}
 				// When every remaining digit is zero, only the ten-thousand unit at i 5 and the
 				// yuan unit at i 1 are still spoken. "100000" reads one, ten, ten-thousand, yuan.
-				int next = int.Parse(parts[0].Substring(parts[0].Length-i));
-				if(next == 0)
+				int rest = int.Parse(parts[0].Substring(parts[0].Length-i));
+				if(rest == 0)
 				{
 					if(i == 5)
 					{
@@ -406,14 +406,14 @@ namespace CalmeVik.GBMMS.Windows.POS
 				}
 				else
 				{
-					if(haveThree != 0 || currentNum != 0)
+					if(leftNum != 0 || currentNum != 0)
 					{
 						if(i > 5)
 						{
 							// These are the digits from here down to the ten-thousand digit. If
 							// all are zero, no zero is spoken before the ten-thousand unit.
-							int thr = int.Parse(parts[0].Substring(parts[0].Length-i,i-4));
-							if(thr != 0)
+							int tenThousandPart = int.Parse(parts[0].Substring(parts[0].Length-i,i-4));
+							if(tenThousandPart != 0)
 							{
 								this.SoundNumber(currentNum);
 								System.Threading.Thread.Sleep(TIME_SLEEP);
@@ -445,8 +445,8 @@ namespace CalmeVik.GBMMS.Windows.POS
 			}
 			if(parts.Length>1 && parts[1].Length>0)
 			{
-				int next = int.Parse(parts[1]);
-				if(next!=0)
+				int rest = int.Parse(parts[1]);
+				if(rest!=0)
 				{
 					for(int j=0;j<parts[1].Length;j++)
 					{
@@ -575,8 +575,8 @@ namespace CalmeVik.GBMMS.Windows.POS
 				{
 					// Played on its own thread so the sleeps between clips do not hold up the
 					// dialog.
-					System.Threading.Thread SndThread = new System.Threading.Thread(new System.Threading.ThreadStart(Paying));
-					SndThread.Start();
+					System.Threading.Thread soundThread = new System.Threading.Thread(new System.Threading.ThreadStart(Paying));
+					soundThread.Start();
 				}
 			}
 			catch(Exception ex)
@@ -684,8 +684,8 @@ namespace CalmeVik.GBMMS.Windows.POS
 				pay = this.nebPay.Text;	
 				if(POSConfig.PaySound) 
 				{
-					System.Threading.Thread RealCollectThread = new System.Threading.Thread(new System.Threading.ThreadStart(Give));
-					RealCollectThread.Start();
+					System.Threading.Thread soundThread = new System.Threading.Thread(new System.Threading.ThreadStart(Give));
+					soundThread.Start();
 				}
 				//串口显示器
 				try

@@ -14,12 +14,12 @@ namespace CalmeVik.GBMMS.Windows.POS
             // 获取当前的进程对象；   
             System.Diagnostics.Process currentProcess = System.Diagnostics.Process.GetCurrentProcess();
             // 获取与当前进程同名的所有进程；   
-            System.Diagnostics.Process[] explorerProcesses = System.Diagnostics.Process.GetProcessesByName(currentProcess.ProcessName);
+            System.Diagnostics.Process[] sameNameProcesses = System.Diagnostics.Process.GetProcessesByName(currentProcess.ProcessName);
 
             // The process list includes this process, so a count of exactly 1 means no other
             // process with the same executable name is running. Any other count shows the warning
             // and exits without opening a window.
-            if (explorerProcesses.Length == 1)
+            if (sameNameProcesses.Length == 1)
             {                
 
                 Application.EnableVisualStyles();

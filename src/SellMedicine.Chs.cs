@@ -66,13 +66,13 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <param name="id"></param>
         private bool IsExistID(string id)
         {
-            string tmpid;
+            string rowID;
             foreach (DataGridViewRow r in dgvSellChsList.Rows)
             {
                 // ChsMdcID must be non-null in every row, or ToString throws. A match selects that
                 // row so UpdateChsRow can increment its quantity.
-                tmpid = r.Cells["ChsMdcID"].Value.ToString();
-                if (id == tmpid)
+                rowID = r.Cells["ChsMdcID"].Value.ToString();
+                if (id == rowID)
                 {
                     dgvSellChsList.CurrentCell = r.Cells[0];
                     return true;
@@ -371,14 +371,14 @@ namespace CalmeVik.GBMMS.Windows.POS
                     MessageBox.Show("该中药已经停售！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
-                float curprice = 0;
+                float outPrice = 0;
                 // An empty OutPrice counts as 0 and is rejected as unpriced, the same as an
                 // explicit zero.
                 if (dt.Rows[0]["OutPrice"].ToString() != "")
                 {
-                    curprice = float.Parse(dt.Rows[0]["OutPrice"].ToString());
+                    outPrice = float.Parse(dt.Rows[0]["OutPrice"].ToString());
                 }
-                if (curprice == 0)
+                if (outPrice == 0)
                 {
                     MessageBox.Show("未定价！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
@@ -400,7 +400,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                     // Serial failures are swallowed, and the lookup still counts as a success.
                     if (!POSConfig.PoleDisplayer)
                     {
-                        SerialPortOutput.UnitPrice(curprice.ToString("0.00"));
+                        SerialPortOutput.UnitPrice(outPrice.ToString("0.00"));
                     }
                 }
                 catch
@@ -445,10 +445,10 @@ namespace CalmeVik.GBMMS.Windows.POS
                 // The member totals combine this herb list with the regular medicine ticket. This
                 // needs ticketMdcData to have been filled with a numeric Sum and Fraction before
                 // this runs, or the parse throws.
-                float laster = float.Parse(nebChsAllSum.Text) + float.Parse(ticketMdcData.Sum);
-                nebCurPay.Text = laster.ToString("0.00");
-                float fraster = float.Parse(ticketMdcChsData.Fraction) + float.Parse(ticketMdcData.Fraction);
-                nebCurFraction.Text = fraster.ToString("0.00");
+                float curPay = float.Parse(nebChsAllSum.Text) + float.Parse(ticketMdcData.Sum);
+                nebCurPay.Text = curPay.ToString("0.00");
+                float curFraction = float.Parse(ticketMdcChsData.Fraction) + float.Parse(ticketMdcData.Fraction);
+                nebCurFraction.Text = curFraction.ToString("0.00");
                 // The remaining balance is the stored cash minus this visit's combined payment.
                 // Total points are the stored points plus the points earned this visit.
                 nebAllCash.Text = Convert.ToString(float.Parse(nebCash.Text) - float.Parse(nebCurPay.Text));
@@ -476,11 +476,11 @@ namespace CalmeVik.GBMMS.Windows.POS
                 // The dose count applies to the whole prescription, so every row gets the same
                 // value.
                 row.Cells["Amount"].Value = nudAmount.Value;
-                float rcount = float.Parse(row.Cells["Count"].Value.ToString());
+                float stockCount = float.Parse(row.Cells["Count"].Value.ToString());
                 float count = float.Parse(row.Cells["SellCount"].Value.ToString());
                 // The stock check compares the stock on hand with quantity × doses. It only warns,
                 // and the new dose count is still applied to every row.
-                if (rcount < count * Convert.ToSingle(nudAmount.Value))
+                if (stockCount < count * Convert.ToSingle(nudAmount.Value))
                 {
                     MessageBox.Show(String.Format("［{0}］库存不足！", row.Cells["Name"].Value.ToString()), "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -494,8 +494,8 @@ namespace CalmeVik.GBMMS.Windows.POS
         private void ComputeChsRow(DataGridViewRow curRow)
         {
             //零售价
-            float outprice = 0;
-            // When OutPrice is empty, outprice stays 0, so the line amount comes out as 0.
+            float outPrice = 0;
+            // When OutPrice is empty, outPrice stays 0, so the line amount comes out as 0.
             if (curRow.Cells["OutPrice"].Value.ToString() != "")
             {
                 // For a prescription sale, OutPrice is rebuilt from the original Price times the
@@ -504,21 +504,21 @@ namespace CalmeVik.GBMMS.Windows.POS
                 // unchecked, OutPrice goes back to Price.
                 if (chkIsPrescribe.Checked)
                 {
-                    outprice = float.Parse(curRow.Cells["Price"].Value.ToString());
-                    outprice *= SysDispositionFCD.MdcChsDoctor;
-                    curRow.Cells["OutPrice"].Value = outprice;
+                    outPrice = float.Parse(curRow.Cells["Price"].Value.ToString());
+                    outPrice *= SysDispositionFCD.MdcChsDoctor;
+                    curRow.Cells["OutPrice"].Value = outPrice;
                 }
                 else
                 {
                     curRow.Cells["OutPrice"].Value = curRow.Cells["Price"].Value;
-                    outprice = float.Parse(curRow.Cells["OutPrice"].Value.ToString());
+                    outPrice = float.Parse(curRow.Cells["OutPrice"].Value.ToString());
                 }
             }
             //进货价
-            float inprice = 0;
+            float inPrice = 0;
             if (curRow.Cells["InPrice"].Value.ToString() != "")
             {
-                inprice = float.Parse(curRow.Cells["InPrice"].Value.ToString());
+                inPrice = float.Parse(curRow.Cells["InPrice"].Value.ToString());
             }
             //数量
             float count = 0;
@@ -568,27 +568,27 @@ namespace CalmeVik.GBMMS.Windows.POS
             //剂量
             int amount = int.Parse(curRow.Cells["Amount"].Value.ToString());
             //金额
-            float sum = outprice * count * discount * amount;
+            float sum = outPrice * count * discount * amount;
             curRow.Cells["SUM"].Value = sum;
 
             //成本
-            curRow.Cells["Cost"].Value = inprice * count * amount;
+            curRow.Cells["Cost"].Value = inPrice * count * amount;
 
             //可积分
             if (bool.Parse(curRow.Cells["IsFraction"].Value.ToString()))
             {
-                float FractionBase = 0;
+                float fractionBase = 0;
                 if (curRow.Cells["FractionBase"].Value != null && curRow.Cells["FractionBase"].Value.ToString() != "")
                 {
-                    FractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
+                    fractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
                 }
-                if (FractionBase.ToString("0.00") != "0.00")
+                if (fractionBase.ToString("0.00") != "0.00")
                 {
                     // Fraction is the line amount divided by FractionBase, truncated toward zero.
                     // Example: a SUM of 57.5 with a base of 10 gives 5 points. When the base
                     // formats to "0.00", Fraction is left as it was, so that division by zero is
                     // skipped.
-                    curRow.Cells["Fraction"].Value = Math.Truncate(Convert.ToDecimal(float.Parse(curRow.Cells["SUM"].Value.ToString()) / FractionBase));
+                    curRow.Cells["Fraction"].Value = Math.Truncate(Convert.ToDecimal(float.Parse(curRow.Cells["SUM"].Value.ToString()) / fractionBase));
                 }
             }
             else
@@ -604,10 +604,10 @@ namespace CalmeVik.GBMMS.Windows.POS
         {
             // This assumes the row IsExistID just selected is the one in SelectedRows[0]. It
             // throws when no row is selected.
-            float i = float.Parse(dgvSellChsList.SelectedRows[0].Cells["SellCount"].Value.ToString());
-            i += 1;
-            txtSellCount.Text = i.ToString(); //数量加1
-            dgvSellChsList.SelectedRows[0].Cells["SellCount"].Value = i;
+            float count = float.Parse(dgvSellChsList.SelectedRows[0].Cells["SellCount"].Value.ToString());
+            count += 1;
+            txtSellCount.Text = count.ToString(); //数量加1
+            dgvSellChsList.SelectedRows[0].Cells["SellCount"].Value = count;
             ComputeChsRow(dgvSellChsList.SelectedRows[0]);
 
         }

@@ -145,11 +145,11 @@ namespace CalmeVik.GBMMS.Windows.POS
             {
                 // The selected item is expected to be a Bind; any other item type makes the cast
                 // null and the next line throws.
-                Bind pwCode = this.cboPayWay.SelectedItem as Bind;
+                Bind payWay = this.cboPayWay.SelectedItem as Bind;
 
                 // The pay-way code is kept in Tag so it can be read later without looking the item
                 // up again.
-                this.cboPayWay.Tag = pwCode.Code;
+                this.cboPayWay.Tag = payWay.Code;
                 // Copies the text into the herbal-slice pay-way box so both tabs show the same
                 // payment way; the herbal-slice handler copies it back the other way.
                 cboChsPayWay.Text = cboPayWay.Text;
@@ -389,8 +389,8 @@ namespace CalmeVik.GBMMS.Windows.POS
                             // the search is skipped and the current list kept.
                             if (cboChsCode.SelectedItem != null)
                             {
-                                Bind bindNull = cboChsCode.SelectedItem as Bind;
-                                if (bindNull.Name == str)
+                                Bind selected = cboChsCode.SelectedItem as Bind;
+                                if (selected.Name == str)
                                 {
                                     return;
                                 }
@@ -543,8 +543,8 @@ namespace CalmeVik.GBMMS.Windows.POS
                             // search is skipped.
                             if (txtChsCode.SelectedItem != null)
                             {
-                                Bind bindNull = txtChsCode.SelectedItem as Bind;
-                                if (bindNull.Name == str)
+                                Bind selected = txtChsCode.SelectedItem as Bind;
+                                if (selected.Name == str)
                                 {
                                     return;
                                 }
@@ -685,9 +685,9 @@ namespace CalmeVik.GBMMS.Windows.POS
         {
             if (this.cboChsPayWay.SelectedItem != null)
             {
-                Bind pwCode = this.cboChsPayWay.SelectedItem as Bind;
+                Bind payWay = this.cboChsPayWay.SelectedItem as Bind;
 
-                this.cboChsPayWay.Tag = pwCode.Code;
+                this.cboChsPayWay.Tag = payWay.Code;
                 // Keeps the ready-made drug pay-way box in step with this one.
                 cboPayWay.Text = cboChsPayWay.Text;
                 ReChsCompute();

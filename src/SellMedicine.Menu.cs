@@ -326,14 +326,14 @@ namespace CalmeVik.GBMMS.Windows.POS
                     }
                     row.Cells["SellCount"].Value = count;
                     //库存判断处理信息
-                    int stockcount = Convert.ToInt32(row.Cells["Count"].Value);
-                    if (stockcount < count)
+                    int stockCount = Convert.ToInt32(row.Cells["Count"].Value);
+                    if (stockCount < count)
                     {
                         MessageBox.Show(UNNEED, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     else
                     {
-                        nebCount.Text = stockcount.ToString();
+                        nebCount.Text = stockCount.ToString();
                     }
                     ReCompute();
                 }
@@ -367,9 +367,9 @@ namespace CalmeVik.GBMMS.Windows.POS
                     int dosage = Convert.ToInt32(nudAmount.Value);
                     row.Cells["SellCount"].Value = count;
                     row.Cells["Amount"].Value = dosage;
-                    int stockcount = Convert.ToInt32(row.Cells["Count"].Value);
+                    int stockCount = Convert.ToInt32(row.Cells["Count"].Value);
 
-                    if (stockcount < (count * dosage))
+                    if (stockCount < (count * dosage))
                     {
                         MessageBox.Show(UNNEED, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
@@ -509,8 +509,8 @@ namespace CalmeVik.GBMMS.Windows.POS
         {
             try
             {
-                EditPasswordFrm pwd = new EditPasswordFrm(GBMMS.Facade.UserLogin.UserID);
-                pwd.ShowDialog();
+                EditPasswordFrm frm = new EditPasswordFrm(GBMMS.Facade.UserLogin.UserID);
+                frm.ShowDialog();
             }
             catch (Exception er)
             {
@@ -618,15 +618,15 @@ namespace CalmeVik.GBMMS.Windows.POS
             {
                 error.Clear();
                 DataGridViewRow row = dgvSellChsList.SelectedRows[0];
-                float chsoutprice = float.Parse(nebChsOutPrice.Text);
-                if (chsoutprice < 0)
+                float chsOutPrice = float.Parse(nebChsOutPrice.Text);
+                if (chsOutPrice < 0)
                 {
                     error.SetError(nebChsOutPrice, "不能录入负数！");
                     e.Cancel = true;
                     return;
                 }
-                row.Cells["Price"].Value = chsoutprice;
-                row.Cells["OutPrice"].Value = chsoutprice;
+                row.Cells["Price"].Value = chsOutPrice;
+                row.Cells["OutPrice"].Value = chsOutPrice;
                 ReChsCompute();
             }
         }
@@ -710,14 +710,14 @@ namespace CalmeVik.GBMMS.Windows.POS
                     {
                         error.Clear();
                         DataGridViewRow row = dgvSellChsList.SelectedRows[0];
-                        float chsoutprice = float.Parse(nebChsOutPrice.Text);
-                        if (chsoutprice < 0)
+                        float chsOutPrice = float.Parse(nebChsOutPrice.Text);
+                        if (chsOutPrice < 0)
                         {
                             error.SetError(nebChsOutPrice, "不能录入负数！");
                             return;
                         }
-                        row.Cells["Price"].Value = chsoutprice;
-                        row.Cells["OutPrice"].Value = chsoutprice;
+                        row.Cells["Price"].Value = chsOutPrice;
+                        row.Cells["OutPrice"].Value = chsOutPrice;
                         ReChsCompute();
                     }
                 }
@@ -802,10 +802,10 @@ namespace CalmeVik.GBMMS.Windows.POS
         {
             try
             {
-                System.Diagnostics.Process[] pp = System.Diagnostics.Process.GetProcessesByName("calc"); //查看啊进程是否已经打开
-                foreach (System.Diagnostics.Process ss in pp)
+                System.Diagnostics.Process[] calcProcesses = System.Diagnostics.Process.GetProcessesByName("calc"); //查看啊进程是否已经打开
+                foreach (System.Diagnostics.Process process in calcProcesses)
                 {
-                    ss.Kill();
+                    process.Kill();
                 }
                 System.Diagnostics.Process.Start("calc.exe");//打开计算器
             }

@@ -196,8 +196,8 @@ namespace CalmeVik.GBMMS.Windows.POS
             if (tbl.Rows.Count > 0)
             {
                 // A stopped item is refused before any price check, and the list is not changed.
-                bool IsUnSell = bool.Parse(tbl.Rows[0]["IsUnSell"].ToString());
-                if (IsUnSell == true)
+                bool isUnSell = bool.Parse(tbl.Rows[0]["IsUnSell"].ToString());
+                if (isUnSell)
                 {
                     MessageBox.Show("该药品已经停售！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
@@ -254,8 +254,8 @@ namespace CalmeVik.GBMMS.Windows.POS
             {
                 // Every row must have a BarCode value. A null cell would throw here, before any
                 // comparison is made.
-                string BarCode = dr.Cells["BarCode"].Value.ToString();
-                if (barCode == BarCode)
+                string rowBarCode = dr.Cells["BarCode"].Value.ToString();
+                if (barCode == rowBarCode)
                 {
                     // UpdateRow works on SelectedRows[0], so the matching row is selected here
                     // before true is returned. Only the first match is selected.
@@ -399,18 +399,18 @@ namespace CalmeVik.GBMMS.Windows.POS
             curRow.Cells["Cost"].Value = inPrice * sellCount;
             if (bool.Parse(curRow.Cells["IsFraction"].Value.ToString()))
             {
-                float FractionBase = 0;
+                float fractionBase = 0;
                 if (curRow.Cells["FractionBase"].Value != null && curRow.Cells["FractionBase"].Value.ToString() != "")
                 {
-                    FractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
+                    fractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
                 }
-                if (FractionBase.ToString("0.00") != "0.00")
+                if (fractionBase.ToString("0.00") != "0.00")
                 {
                     // Points are the row amount divided by the point base, truncated toward zero.
                     // For example, SUM 21.25 with FractionBase 5 gives 4.25, which becomes 4
                     // points. When the base shows as 0.00 to two places, the division is skipped
                     // and Fraction keeps whatever value it already held.
-                    curRow.Cells["Fraction"].Value = Math.Truncate(Convert.ToDecimal((float.Parse(curRow.Cells["SUM"].Value.ToString()) / FractionBase)));
+                    curRow.Cells["Fraction"].Value = Math.Truncate(Convert.ToDecimal((float.Parse(curRow.Cells["SUM"].Value.ToString()) / fractionBase)));
                 }
             }
             else
@@ -464,10 +464,10 @@ namespace CalmeVik.GBMMS.Windows.POS
                 // For a member, the current payment and points add together the medicine ticket
                 // and ticketMdcChsData. Both Sum and Fraction of that ticket must be parseable
                 // numbers at this point.
-                float temp = float.Parse(ticketMdcData.Sum) + float.Parse(ticketMdcChsData.Sum);
-                nebCurPay.Text = temp.ToString("0.00");
-                float tempFraction = float.Parse(ticketMdcData.Fraction) + float.Parse(ticketMdcChsData.Fraction);
-                nebCurFraction.Text = tempFraction.ToString("0.00");
+                float curPay = float.Parse(ticketMdcData.Sum) + float.Parse(ticketMdcChsData.Sum);
+                nebCurPay.Text = curPay.ToString("0.00");
+                float curFraction = float.Parse(ticketMdcData.Fraction) + float.Parse(ticketMdcChsData.Fraction);
+                nebCurFraction.Text = curFraction.ToString("0.00");
 
                 // The remaining balance is the card cash minus this payment, so it can go
                 // negative. For example, cash 50 and payment 62.30 give -12.3. The point total is
