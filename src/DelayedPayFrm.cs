@@ -281,7 +281,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             // 1.
             foreach (int key in DelayPayList.Keys)
             {
-                DelayPay tDelayPay = new DelayPay();
+                DelayPay tDelayPay;
 
                 DelayPayList.TryGetValue(key, out tDelayPay);
 

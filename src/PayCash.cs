@@ -337,7 +337,7 @@ namespace CalmeVik.GBMMS.Windows.POS
 		{
 			// With SND_ASYNC the call returns as soon as the clip starts. The sleeps give each
 			// clip time to play before the next one is started.
-			CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Pay.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+			Sound.Play(Application.StartupPath + @"\wav\Pay.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 			System.Threading.Thread.Sleep(1300);
 			this.SoundPrice(allCash.ToString());
 		}
@@ -346,7 +346,7 @@ namespace CalmeVik.GBMMS.Windows.POS
 		/// </summary>
 		private void RealCollect()
 		{
-			CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\RealCollect.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME) ;         
+			Sound.Play(Application.StartupPath + @"\wav\RealCollect.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME) ;         
 		}
         /// <summary>
         /// 找零
@@ -354,7 +354,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <param name="small">找零金额</param>
 		private void GiveSmall(string small)
 		{
-			CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\GiveSmall.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+			Sound.Play(Application.StartupPath + @"\wav\GiveSmall.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 			System.Threading.Thread.Sleep(1300);
 			this.SoundPrice(small);
 		}
@@ -478,25 +478,25 @@ namespace CalmeVik.GBMMS.Windows.POS
 			switch(unitNum)
 			{
 				case 1:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Yuan.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Yuan.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 2:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Ten.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Ten.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 3:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Hundred.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Hundred.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 4:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Thousand.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Thousand.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 0:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\TenThousand.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\TenThousand.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case -1:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Jiao.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Jiao.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case -2:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Fen.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Fen.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 			}
 		}
@@ -509,34 +509,34 @@ namespace CalmeVik.GBMMS.Windows.POS
 			switch(num)
 			{
 				case 0:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Zero.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Zero.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 1:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\One.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\One.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 2:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Two.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Two.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 3:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Three.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Three.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 4:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Four.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Four.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 5:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Five.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Five.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 6:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Six.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Six.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 7:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Seven.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Seven.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 8:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Eight.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Eight.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 				case 9:
-					CalmeVik.GBMMS.Common.Sound.Play(System.Windows.Forms.Application.StartupPath + @"\wav\Nine.wav",CalmeVik.GBMMS.Common.PlaySoundFlags.SND_ASYNC|CalmeVik.GBMMS.Common.PlaySoundFlags.SND_FILENAME);
+					Sound.Play(Application.StartupPath + @"\wav\Nine.wav",PlaySoundFlags.SND_ASYNC|PlaySoundFlags.SND_FILENAME);
 					break;
 			}
 		}

@@ -435,7 +435,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             ticketMdcChsData.Data = dgvSellChsList;
             // The float total goes through decimal before rounding to 2 places, so the displayed
             // total and the ticket total are the same string.
-            ticketMdcChsData.Sum = Math.Round((decimal)(float)CommonFCD.GetSum(dgvSellChsList), 2).ToString("0.00");
+            ticketMdcChsData.Sum = Math.Round((decimal)CommonFCD.GetSum(dgvSellChsList), 2).ToString("0.00");
             nebChsAllSum.Text = ticketMdcChsData.Sum;
             nebChsCost.Text = CommonFCD.GetCost(dgvSellChsList).ToString();
 

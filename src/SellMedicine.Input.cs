@@ -17,7 +17,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 订单选中时切换
         /// </summary>
-        private void dgvSellList_SelectionChanged(object sender, System.EventArgs e)
+        private void dgvSellList_SelectionChanged(object sender, EventArgs e)
         {
             try
             {
@@ -69,18 +69,18 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 扫描条码 回车时
         /// </summary>
-        private void txtBarCode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void txtBarCode_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
-                if (e.KeyCode == System.Windows.Forms.Keys.Enter)
+                if (e.KeyCode == Keys.Enter)
                 {
                     // A lookup that fails clears the scan box and returns early, skipping the
                     // recompute, the focus update and the scan sound.
@@ -101,14 +101,14 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 在销售数量上敲回车
         /// </summary>
-        private void nebSellCount_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void nebSellCount_KeyDown(object sender, KeyEventArgs e)
         {
             // Any keystroke in the quantity box clears the error marks, so a stale validation
             // message does not stay beside a field being edited.
@@ -124,7 +124,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 在药品列表上按删除键
         /// </summary>
-        private void dgvSellList_RowsRemoved(object sender, System.Windows.Forms.DataGridViewRowsRemovedEventArgs e)
+        private void dgvSellList_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             // The detail fields are blanked because the removed row may have been the one they
             // showed, and the totals are recomputed without it.
@@ -139,7 +139,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 选择支付方式集合时
         /// </summary>
-        private void cboPayWay_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void cboPayWay_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this.cboPayWay.SelectedItem != null)
             {
@@ -160,7 +160,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 选择用ID号登录
         /// </summary>
-        private void rdbID_CheckedChanged(object sender, System.EventArgs e)
+        private void rdbID_CheckedChanged(object sender, EventArgs e)
         {
             // The card-number box is enabled only while its radio button is checked.
             if (rdbID.Checked)
@@ -180,7 +180,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 选择用身份证登录
         /// </summary>
-        private void rdbIdentityCard_CheckedChanged(object sender, System.EventArgs e)
+        private void rdbIdentityCard_CheckedChanged(object sender, EventArgs e)
         {
             if (rdbIdentityCard.Checked)
             {
@@ -199,17 +199,17 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 在身份证号上按下回车，查询该会员
         /// </summary>
-        private void txtIdentityCard_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void txtIdentityCard_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
                 // Up and Down move between the lookup modes: from the identity card, Up goes to
                 // card number and Down goes to phone.
-                if (e.KeyCode == System.Windows.Forms.Keys.Up)
+                if (e.KeyCode == Keys.Up)
                 {
                     this.rdbID.Checked = true;
                 }
-                if (e.KeyCode == System.Windows.Forms.Keys.Down)
+                if (e.KeyCode == Keys.Down)
                 {
                     this.rdoPhone.Checked = true;
                 }
@@ -229,30 +229,30 @@ namespace CalmeVik.GBMMS.Windows.POS
                     }
                     else
                     {
-                        System.Windows.Forms.MessageBox.Show("未找到该会员！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        MessageBox.Show("未找到该会员！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 在卡号上按下回车，查询该会员
         /// </summary>
-        private void txtID_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void txtID_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
                 // From the card-number box, Down goes to identity card and Up goes to phone, the
                 // reverse of the identity-card box.
-                if (e.KeyCode == System.Windows.Forms.Keys.Down)
+                if (e.KeyCode == Keys.Down)
                 {
                     this.rdbIdentityCard.Checked = true;
                 }
-                if (e.KeyCode == System.Windows.Forms.Keys.Up)
+                if (e.KeyCode == Keys.Up)
                 {
                     this.rdoPhone.Checked = true;
                 }
@@ -272,13 +272,13 @@ namespace CalmeVik.GBMMS.Windows.POS
                     }
                     else
                     {
-                        System.Windows.Forms.MessageBox.Show("未找到该会员！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        MessageBox.Show("未找到该会员！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
@@ -287,7 +287,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 选中检索结果时
         /// </summary>
-        private void cboChsCode_Click(object sender, System.EventArgs e)
+        private void cboChsCode_Click(object sender, EventArgs e)
         {
             try
             {
@@ -312,7 +312,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -320,7 +320,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// Handles highlighting a search result: previews that drug's stock details without adding
         /// it to the sale.
         /// </summary>
-        private void cboChsCode_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void cboChsCode_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -343,21 +343,21 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 检索药房数据库
         /// </summary>
-        private void cboChsCode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void cboChsCode_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
                 // Pending messages are processed first so the combo's Text and SelectedItem are
                 // current before they are read.
-                System.Windows.Forms.Application.DoEvents();
-                if (e.KeyCode == System.Windows.Forms.Keys.Enter)
+                Application.DoEvents();
+                if (e.KeyCode == Keys.Enter)
                 {
                     // Enter works in two ways: with a result selected it adds that drug; otherwise
                     // it runs a search on the typed text.
@@ -426,14 +426,14 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 在药品列表上按删除键
         /// </summary>
-        private void dgvSellChsList_RowsRemoved(object sender, System.Windows.Forms.DataGridViewRowsRemovedEventArgs e)
+        private void dgvSellChsList_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             // The detail fields are blanked because the removed row may have been the one they
             // showed, and the herbal-slice totals are recomputed.
@@ -447,7 +447,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 选中检索结果时
         /// </summary>
-        private void txtChsCode_Click(object sender, System.EventArgs e)
+        private void txtChsCode_Click(object sender, EventArgs e)
         {
             try
             {
@@ -471,7 +471,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -479,7 +479,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// Handles highlighting a herbal-slice search result: previews its stock details without
         /// adding it to the sale.
         /// </summary>
-        private void txtChsCode_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void txtChsCode_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -501,21 +501,21 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 检索药房数据库
         /// </summary>
-        private void txtChsCode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void txtChsCode_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
                 // Pending messages are processed first so the combo's state is current before it
                 // is read.
-                System.Windows.Forms.Application.DoEvents();
-                if (e.KeyCode == System.Windows.Forms.Keys.Enter)
+                Application.DoEvents();
+                if (e.KeyCode == Keys.Enter)
                 {
                     Bind code = this.txtChsCode.SelectedItem as Bind;
                     if (code != null)
@@ -576,14 +576,14 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 订单选中时切换
         /// </summary>
-        private void dgvSellChsList_SelectionChanged(object sender, System.EventArgs e)
+        private void dgvSellChsList_SelectionChanged(object sender, EventArgs e)
         {
             try
             {
@@ -631,7 +631,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -654,7 +654,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 在销售数量上敲回车
         /// </summary>
-        private void txtSellCount_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void txtSellCount_KeyDown(object sender, KeyEventArgs e)
         {
             this.error.Clear();
             if (e.KeyCode == Keys.Enter)
@@ -681,7 +681,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 选择支付方式集合时
         /// </summary>
-        private void cboChsPayWay_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void cboChsPayWay_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this.cboChsPayWay.SelectedItem != null)
             {
@@ -697,7 +697,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 切换成药其他功能集合页面
         /// </summary>
-        private void tabSellMdc_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void tabSellMdc_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -746,18 +746,18 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 扫描饮片ID
         /// </summary>
-        private void txtChsID_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void txtChsID_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
-                if (e.KeyCode == System.Windows.Forms.Keys.Enter)
+                if (e.KeyCode == Keys.Enter)
                 {
                     // The ID box and search text are cleared whether or not the ID was found; only
                     // a hit moves focus to the quantity box.
@@ -774,7 +774,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -783,14 +783,14 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 定时器
         /// </summary>
-        private void tmrSell_Tick(object sender, System.EventArgs e)
+        private void tmrSell_Tick(object sender, EventArgs e)
         {
         }
 
         /// <summary>
         /// 当销售提示音开关时 
         /// </summary>
-        private void tsslSoundState_Click(object sender, System.EventArgs e)
+        private void tsslSoundState_Click(object sender, EventArgs e)
         {
             // Flips the global pay-sound setting, then refreshes the status icon to match.
             POSConfig.PaySound = !POSConfig.PaySound;
@@ -823,7 +823,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 结算
         /// </summary>
-        private void mnuPay_Click(object sender, System.EventArgs e)
+        private void mnuPay_Click(object sender, EventArgs e)
         {
             try
             {
@@ -831,14 +831,14 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 会员结算
         /// </summary>
-        private void mnuMemberPay_Click(object sender, System.EventArgs e)
+        private void mnuMemberPay_Click(object sender, EventArgs e)
         {
             try
             {
@@ -856,14 +856,14 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 药品退销集合
         /// </summary>
-        private void mnuReturnMdc_Click(object sender, System.EventArgs e)
+        private void mnuReturnMdc_Click(object sender, EventArgs e)
         {
             // Without the return permission the menu does nothing and shows no message.
             if (this.mdcSellPermission.ReturnMdc)
@@ -880,7 +880,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 撤销销售
         /// </summary>
-        private void mnuSellCancel_Click(object sender, System.EventArgs e)
+        private void mnuSellCancel_Click(object sender, EventArgs e)
         {
             // Cancelling clears only the active tab's sale; the other tab is left as it was.
             if (this.tabSellMdc.SelectedTab.Name == "tabMdcPage")
@@ -896,7 +896,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 会员登录
         /// </summary>
-        private void mnuMemberLogin_Click(object sender, System.EventArgs e)
+        private void mnuMemberLogin_Click(object sender, EventArgs e)
         {
             if (this.memberPermission.Login)
             {
@@ -915,7 +915,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 会员充值
         /// </summary>
-        private void mnuMemberFill_Click(object sender, System.EventArgs e)
+        private void mnuMemberFill_Click(object sender, EventArgs e)
         {
             try
             {
@@ -953,14 +953,14 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 会员挂失
         /// </summary>
-        private void mnuMemberLost_Click(object sender, System.EventArgs e)
+        private void mnuMemberLost_Click(object sender, EventArgs e)
         {
             try
             {
@@ -993,7 +993,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -1001,7 +1001,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 会员启用
         /// </summary>
-        private void mnuMemberEffective_Click(object sender, System.EventArgs e)
+        private void mnuMemberEffective_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1034,14 +1034,14 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// 会员注销
         /// </summary>
-        private void mnuMemberLogout_Click(object sender, System.EventArgs e)
+        private void mnuMemberLogout_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1075,7 +1075,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -1083,7 +1083,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <summary>
         /// 会员积分返现
         /// </summary>
-        private void mnuMemberReturnMoney_Click(object sender, System.EventArgs e)
+        private void mnuMemberReturnMoney_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1097,7 +1097,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                     }
                     else
                     {
-                        Member.ReturnMoneyFrm frm = new GBMMS.Windows.Member.ReturnMoneyFrm(txtIdentity.Text);
+                        Member.ReturnMoneyFrm frm = new Member.ReturnMoneyFrm(txtIdentity.Text);
                         frm.ShowDialog();
                         frm.Dispose();
                         // Re-queries after cash-back so the shown points and balance are current.
@@ -1116,7 +1116,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "异常", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

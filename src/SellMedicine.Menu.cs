@@ -11,7 +11,6 @@ using CalmeVik.GBMMS.Windows.Find;
 using CalmeVik.GBMMS.Windows.Login;
 using CalmeVik.GBMMS.Windows.POS.PrintBase;
 using CalmeVik.GBMMS.Windows.POS.Print;
-using CalmeVik.GBMMS.Windows.POS;
 using CalmeVik.CSharp.Ctrl;
 using System.Collections.Generic;
 
@@ -99,12 +98,11 @@ namespace CalmeVik.GBMMS.Windows.POS
         /// <param name="msg">Message类型。</param>
         /// <param name="keyData">Keys类型。</param>
         /// <returns>是否处理KeyDown消息。</returns>
-        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             try
             {
-                Keys key = keyData;
-                switch (key)
+                switch (keyData)
                 {
                     case Keys.Snapshot:
                         {
@@ -219,7 +217,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         {
             try
             {
-                PrintBase.Ticket ticket = new PrintBase.Ticket();
+                Ticket ticket = new Ticket();
                 ticket.PaperSize = POSConfig.PaperSize;
                 ticket.Address = POSConfig.User_Address;
                 ticket.Telephone = POSConfig.User_Telephone;
@@ -229,7 +227,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                 ticket.Root3 = POSConfig.User_PosRoot3;
                 ticket.PosEndBlank = POSConfig.PosEndBlank;
                 ticket.PaperSize = POSConfig.PaperSize;
-                ticket.LoginID = GBMMS.Facade.UserLogin.UserID.ToString();
+                ticket.LoginID = UserLogin.UserID.ToString();
                 ticket.PaperSize = POSConfig.PaperSize;
                 #region 中药药方打印
                 float chsSum;
@@ -238,7 +236,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                     ticket.MdcData = ticketMdcData;
                     ticket.MdcChsData = ticketMdcChsData;
                     ticket.MdcData.Style = POSConfig.TicketStyle;
-                    ticket.MDCType = PrintBase.MdcType.All; //中西药一起结帐
+                    ticket.MDCType = MdcType.All; //中西药一起结帐
                     chsSum = float.Parse(ticket.MdcChsData.Sum) + float.Parse(ticket.MdcData.Sum);
                     ticket.RealPay = chsSum.ToString("0.00");
                     ticket.Givesmall = "0";
@@ -259,7 +257,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                     }
                     ticket.MdcData = new TicketData();
                     ticket.MdcData.Style = POSConfig.TicketStyle;
-                    ticket.MDCType = PrintBase.MdcType.Mdc;
+                    ticket.MDCType = MdcType.Mdc;
                     ticket.MdcData.ConsumptionID = lblConsumptionID.Text;
                     ticket.MdcData.Data = dgvSellList;
                     ticket.MdcData.Sum = nebAllSum.Text;
@@ -281,7 +279,7 @@ namespace CalmeVik.GBMMS.Windows.POS
                         return;
                     }
                     ticket.MdcChsData = new TicketData();
-                    ticket.MDCType = PrintBase.MdcType.Chs;
+                    ticket.MDCType = MdcType.Chs;
                     ticket.MdcChsData.ConsumptionID = lblChsConsumptionID.Text;
                     ticket.MdcChsData.Data = dgvSellChsList;
                     ticket.MdcChsData.Sum = nebChsAllSum.Text;
@@ -509,7 +507,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         {
             try
             {
-                EditPasswordFrm frm = new EditPasswordFrm(GBMMS.Facade.UserLogin.UserID);
+                EditPasswordFrm frm = new EditPasswordFrm(UserLogin.UserID);
                 frm.ShowDialog();
             }
             catch (Exception er)

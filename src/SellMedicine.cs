@@ -455,7 +455,7 @@ namespace CalmeVik.GBMMS.Windows.POS
             ticketMdcData.Data = dgvSellList;
             // The ticket total is rounded to two decimals. The same text then feeds nebAllSum,
             // which SaveConsumption later parses as the real payment.
-            ticketMdcData.Sum = Math.Round((decimal)(float)CommonFCD.GetSum(dgvSellList), 2).ToString("0.00");
+            ticketMdcData.Sum = Math.Round((decimal)CommonFCD.GetSum(dgvSellList), 2).ToString("0.00");
             nebAllSum.Text = ticketMdcData.Sum;
             nebCost.Text = CommonFCD.GetCost(dgvSellList).ToString();
             if (this.IsMember)
@@ -564,7 +564,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         {
             Consumption curConsumption = new Consumption();
             curConsumption.ID = id;
-            curConsumption.Amount = System.Convert.ToInt16(dgvSellList.Rows.Count);
+            curConsumption.Amount = Convert.ToInt16(dgvSellList.Rows.Count);
             curConsumption.Cost = float.Parse(nebCost.Text);
             // Only the date part is stored as the pay date.
             curConsumption.PayDate = DateTime.Now.Date;
