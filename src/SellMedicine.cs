@@ -444,11 +444,9 @@ namespace CalmeVik.GBMMS.Windows.POS
         {
             foreach (DataGridViewRow dr in dgvSellList.Rows)
             {
-                {
-                    int id = dgvSellList.Rows.IndexOf(dr) + 1;
-                    dr.Cells["ID"].Value = id;
-                    ComputeRow(dr);
-                }
+                int id = dgvSellList.Rows.IndexOf(dr) + 1;
+                dr.Cells["ID"].Value = id;
+                ComputeRow(dr);
             }
             ticketMdcData = new TicketData();
             ticketMdcData.ConsumptionID = lblConsumptionID.Text;
