@@ -800,7 +800,7 @@ namespace CalmeVik.GBMMS.Windows.POS
         {
             try
             {
-                System.Diagnostics.Process[] calcProcesses = System.Diagnostics.Process.GetProcessesByName("calc"); //查看啊进程是否已经打开
+                System.Diagnostics.Process[] calcProcesses = System.Diagnostics.Process.GetProcessesByName("calc"); //查看计算器进程是否已经打开
                 foreach (System.Diagnostics.Process process in calcProcesses)
                 {
                     process.Kill();
